@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using StaticWeightSystem.Class;
+using libLogs;
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+using System.Globalization;
+
+namespace StaticWeightSystem
+{
+    static class Program
+    {
+        public static DateTime HBD = new DateTime(1979, 12, 14, 0, 0, 0);
+        public static Config cnf;
+        public static cLogin login;
+        public static infLog ActivityLog;
+
+        [DllImport("user32.dll")]
+        private static extern IntPtr GetForegroundWindow();
+
+        [DllImport("user32.dll")]
+        private static extern Int32 GetWindowThreadProcessId(IntPtr hWnd, out UInt32 lpdwProcessId);
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            try
+            {
+                //..open myself check
+                int lockmin = 2500;
+                // siteID is read here but not used in the lines that follow.
+                string siteID = CultureInfo.CurrentCulture.Name;
+
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+                // Single-instance check: another process with the same product name counts as a
+                // running copy.
+                Process[] aaa = Process.GetProcessesByName(Application.ProductName);
+                Process kk = null;
+                foreach (Process k in aaa)
+                {
+                    if (k.Id != Process.GetCurrentProcess().Id)
+                    {
+                        kk = k;
+                    }
+                }
+                if (kk != null)
+                {
+                    // When a copy is already running, the user is warned and this process kills
+                    // itself. Return is reached only if Kill does not end the process first.
+                    MessageBox.Show("ตรวจพบโปรแกรมเครื่องชั่งรถบรรทุกถูกเปิดใช้งานอยู่แล้ว", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    IntPtr ptr = kk.Handle;
+                    UInt32 id = 0;
+                    GetWindowThreadProcessId(ptr, out id);
+                    Process.GetCurrentProcess().Kill();
+                    return;
+                }
+
+                cnf = new Config();
+                Config cc = (Config)cnf.ReadConfig();
+                Func.db = new MSSQL.mssql(cc.ConnectionString);
+                // If the stored connection fails, the server setup form runs modally. The config
+                // is then re-read, and the database object is rebuilt without being opened again.
+                try
+                {
+                    Func.db.Open();
+                }
+                catch
+                {
+                    Application.Run(new frmSettingServer());
+                    cc = (Config)cnf.ReadConfig();
+                    Func.db = new MSSQL.mssql(cc.ConnectionString);
+                    // A connection string that contains "master" means the database does not exist
+                    // yet, so the create form runs next.
+                    if (cc.ConnectionString.ToLower().IndexOf("master") != -1)
+                    {
+                        //call create
+                        Application.Run(new frmCreate());
+                    }
+
+                }
+
+                // cnf is replaced by the config that was read last, so later log connections use
+                // any settings just saved.
+                cnf = cc;
+                Application.Run(new frmSplash());
+                // An empty or missing tsp value in tbl_username turns off sign-in. The current
+                // Windows account is then logged in automatically with an Authentication built
+                // from true.
+                if (Func.db.GetScalar("select tsp from tbl_username") == null)
+                {
+                    login = new cLogin();
+                    login.userid = Environment.UserName;
+                    login.username = string.Format("{0}\\{1}", Environment.UserDomainName, Environment.UserName);
+                    login.IsLogin = true;
+                    login.Autherity = new Authentication(true);
+                    login.Autherity.userid = login.userid;
+                    login.Autherity.username = login.username;
+                    ActivityLog = new SqlLog(cnf.ConnectionString);
+                    Application.Run(new frmMain());
+
+                }
+                else
+                {
+                    // frmLogin is expected to set Program.login. When the login form is closed
+                    // without success, the program exits without showing the main form.
+                    Application.Run(new frmLogin());
+                    if (login != null)
+                    {
+                        if (login.IsLogin)
+                        {
+                            ActivityLog = new SqlLog(cnf.ConnectionString);
+                            Application.Run(new frmMain());
+                        }
+                    }
+                }
+            }
+            catch (System.Data.SqlClient.SqlException sql)
+            {
+                Application.Run(new frmSettingServer());
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "เกิดข้อผิดพลาดในการใช้งานโปรแกรมกรุณาติดต่อผู้ดูแลระบบ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
