@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace StaticWeightSystem
+{
+    public partial class frmAttribute : Form
+    {
+        public frmAttribute()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace StaticWeightSystem
+{
+    public partial class frmGoods : Form
+    {
+        public frmGoods()
+        {
+        }
+    }
+}
