@@ -54,7 +54,6 @@ namespace StaticWeightSystem
             // 
             // serialPort1
             // 
-            this.serialPort1.DiscardNull = true;
             // 
             // timer1
             // 
