@@ -211,7 +211,8 @@ namespace StaticWeightSystem {
         /// </summary>
         private void mnuprintersetupToolStripMenuItem_Click(object sender, EventArgs e) {
             using (PrintDialog frm = new PrintDialog()) {
-                frm.PrinterSettings.PrinterName = (Program.cnf as Config_inf).PrinterName;
+                // Mono without CUPS throws on a printer it does not list, after taking the name.
+                try { frm.PrinterSettings.PrinterName = (Program.cnf as Config_inf).PrinterName; } catch (NullReferenceException) { }
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     var pt = frm.PrinterSettings;
                     (Program.cnf as Config_inf).PrinterName = pt.PrinterName;
