@@ -57,13 +57,13 @@ namespace StaticWeightSystem.Tests
             Weighed("W-OLD", now.AddYears(-1));
             using (var main = new frmMain())
             {
-                string daily = Report(main, "mnudaylyreportToolStripMenuItem_Click", "รายงานประจำวัน");
-                Assert.Contains("title: รายงานประจำวันที่ " + now.ToString("dd/MM/yyyy"), daily);
-                string weekly = Report(main, "mnuweeklyreportToolStripMenuItem_Click", "รายงานประจำสัปดาห์");
-                string monthly = Report(main, "mnumounlyreportToolStripMenuItem_Click", "รายงานประจำเดือน");
-                Assert.Contains("title: รายงานประจำเดือน " + now.ToString("MM/yyyy"), monthly);
-                string yearly = Report(main, "mnuyesrlyreportToolStripMenuItem_Click", "รายงานประจำปี");
-                Assert.Contains("title: รายงานประจำปี " + now.ToString("yyyy"), yearly);
+                string daily = Report(main, "mnudaylyreportToolStripMenuItem_Click", "รายงานการชั่งประจำวัน");
+                Assert.Contains("title: รายงานการชั่งประจำวันที่ " + now.ToString("dd/MM/yyyy"), daily);
+                string weekly = Report(main, "mnuweeklyreportToolStripMenuItem_Click", "รายงานการชั่งประจำสัปดาห์");
+                string monthly = Report(main, "mnumounlyreportToolStripMenuItem_Click", "รายงานการชั่งประจำเดือน");
+                Assert.Contains("title: รายงานการชั่งประจำเดือน " + now.ToString("MM/yyyy"), monthly);
+                string yearly = Report(main, "mnuyesrlyreportToolStripMenuItem_Click", "รายงานการชั่งประจำปี");
+                Assert.Contains("title: รายงานการชั่งประจำปี " + now.ToString("yyyy"), yearly);
                 foreach (var r in new[] { daily, weekly, monthly, yearly })
                 {
                     Assert.Contains("Report: rpt_std", r);
@@ -81,7 +81,7 @@ namespace StaticWeightSystem.Tests
             Weighed("W-DEL", DateTime.Now, "DL");
             using (var main = new frmMain())
             {
-                Assert.Null(Report(main, "mnudaylyreportToolStripMenuItem_Click", "รายงานประจำวัน"));
+                Assert.Null(Report(main, "mnudaylyreportToolStripMenuItem_Click", "รายงานการชั่งประจำวัน"));
                 Assert.Contains("ไม่พบรายงานตามระยะเวลาที่กำหนด", Ui.Messages.Single());
             }
         }
@@ -98,7 +98,7 @@ namespace StaticWeightSystem.Tests
                 Assert.Contains("goods_id | goods_name | goods_price", goods);
                 Assert.Contains("G01 | มันสำปะหลัง | 2.5", goods);
                 Assert.Contains("C01 | สหกรณ์บ้านนา", Report(main, "mnucustomerreportToolStripMenuItem_Click", "รายชื่อลูกค้า"));
-                Assert.Contains("D01 | สมชาย ใจดี", Report(main, "รายชอคนขบรถToolStripMenuItem_Click", "รายชื่อคนขับรถ"));
+                Assert.Contains("D01 | สมชาย ใจดี", Report(main, "รายชอคนขบรถToolStripMenuItem_Click", "รายชื่อพนักงานขับรถ"));
             }
         }
 
