@@ -81,3 +81,26 @@ namespace StaticWeightSystem.Tests
         }
     }
 }
+
+namespace StaticWeightSystem.Tests
+{
+    [Collection("db")]
+    public class FuncTests
+    {
+        public FuncTests(SqlServerFixture fx)
+        {
+            fx.NewDatabase();
+        }
+
+        [Fact]
+        public void getVariable_expands_a_template_line()
+        {
+            var tran = new cTransaction { truck_id = "70-1234", weight_in = 15250m, ws_date_in = new DateTime(2026, 12, 14, 8, 5, 9) };
+            var now = Func.GetDateTimeNow();
+            Assert.Equal(string.Format("{0:dd/MM/yyyy} {0:yyyy} 70-1234 15,250 14/12/2026 08:05:09 {{nothing}}", now),
+                Func.getVariable("%D %Y {truck_id} {weight_in} {ws_date_in} {nothing}", tran));
+            Func.PreferentSet("FMT_DATE", "");
+            Assert.Equal(string.Format("{0:dd/MM/yy}", now), Func.getVariable("%D", null));
+        }
+    }
+}
