@@ -113,7 +113,9 @@ namespace StaticWeightSystem.Tests
                     seen.Add(f);
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        Messages.Add(f.Controls.Cast<Control>().Select(c => c.Text).Aggregate(f.Text, (a, b) => a + "|" + b));
+                        // Mono's message box draws its text itself and keeps it in msgbox_text.
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Messages.Add(f.Controls.Cast<Control>().Select(c => c.Text).Aggregate(f.Text + (text == null ? "" : "|" + text.GetValue(f)), (a, b) => a + "|" + b));
                         f.DialogResult = answer;
                     }
                     else if (onDialog != null) onDialog(f);

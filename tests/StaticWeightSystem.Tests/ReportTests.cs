@@ -38,9 +38,9 @@ namespace StaticWeightSystem.Tests
         /// <summary>Runs a frmMain menu handler and returns the text of the report window it opens.</summary>
         static string Report(frmMain main, string handler, string menu)
         {
-            var before = Application.OpenForms.OfType<frmPrint>().ToList();
+            var before = main.MdiChildren.OfType<frmPrint>().ToList();
             Ui.Run(() => Ui.Call(main, handler, new ToolStripMenuItem(menu), EventArgs.Empty));
-            var frm = Application.OpenForms.OfType<frmPrint>().Except(before).SingleOrDefault();
+            var frm = main.MdiChildren.OfType<frmPrint>().Except(before).SingleOrDefault();
             return frm == null ? null : frm.Text + "\n" + Text(frm);
         }
 
