@@ -142,7 +142,7 @@ namespace CrystalDecisions.Windows.Forms
     /// </summary>
     public class CrystalReportViewer : UserControl
     {
-        readonly TextBox text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill };
+        readonly TextBox text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, TabStop = false };
         object source;
 
         public CrystalReportViewer()
