@@ -107,7 +107,7 @@ namespace StaticWeightSystem
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmManagement";
-            this.Text = "ผู้จัดการระบบ";
+            this.Text = "ตัวจัดการระบบ";
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
 
