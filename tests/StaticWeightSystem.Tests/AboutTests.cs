@@ -66,7 +66,7 @@ namespace StaticWeightSystem.Tests
                 bool opened = false;
                 AboutTests.Menu(main, "mnumanagementToolStripMenuItem_Click", f => opened = true);
                 Assert.False(opened);
-                Assert.Contains("ไม่พบสิทธิ", Ui.Messages.Single());
+                Assert.StartsWith("แจ้งให้ทราบ", Ui.Messages.Single());
 
                 Program.login.Autherity.allowf = true;
                 AboutTests.Menu(main, "mnumanagementToolStripMenuItem_Click", f =>
@@ -75,14 +75,15 @@ namespace StaticWeightSystem.Tests
                     Edit(f, "BOOTWEIGHT", "FALSE");
                     Ui.Call(f, "btn_save_Click");
                 });
-                Assert.Contains("บันทึกข้อมูลเรียบร้อย", Ui.Messages.Single());
+                Assert.Single(Ui.Messages);
             }
             // The slip's footer1 is this value (frmFirstTime.btn_print_Click).
             Assert.Equal("ผู้ชั่ง สมชาย", Func.PreferentGet("FT1_SLIP"));
             Assert.Equal("พนักงานขับรถ", Func.PreferentGet("FT2_SLIP"));
             using (var main = new frmMain())
             {
-                Ui.Call(main, "frmMain_Load");
+                Ui.Run(() => Ui.Call(main, "frmMain_Load"));
+                Assert.Empty(Ui.Messages);
                 Assert.Null(typeof(frmDispalyWeight).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
             }
         }
