@@ -35,10 +35,10 @@ namespace StaticWeightSystem.Class
         /// <summary>
         /// A whole number in Thai words, millions read again in groups of six digits.
         /// </summary>
-        static string Words(string number)
+        static string Words(string number, bool millions = false)
         {
             number = number.TrimStart('0');
-            if (number.Length > 6) return Words(number.Substring(0, number.Length - 6)) + "ล้าน" + Words(number.Substring(number.Length - 6));
+            if (number.Length > 6) return Words(number.Substring(0, number.Length - 6)) + "ล้าน" + Words(number.Substring(number.Length - 6), true);
             var sb = new StringBuilder();
             for (int i = 0; i < number.Length; i++)
             {
@@ -46,7 +46,7 @@ namespace StaticWeightSystem.Class
                 if (d == 0) continue;
                 if (place == 1 && d == 1) sb.Append("สิบ");
                 else if (place == 1 && d == 2) sb.Append("ยี่สิบ");
-                else if (place == 0 && d == 1 && number.Length > 1) sb.Append("เอ็ด");
+                else if (place == 0 && d == 1 && (number.Length > 1 || millions)) sb.Append("เอ็ด");
                 else sb.Append(digits[d]).Append(places[place]);
             }
             return sb.ToString();

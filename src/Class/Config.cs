@@ -78,7 +78,7 @@ namespace StaticWeightSystem.Class
             MarginBottom = c.MarginBottom;
             MarginLeft = c.MarginLeft;
             MarginRight = c.MarginRight;
-            if (c.Devices.Count > 0) Devices = c.Devices;
+            if (c.Devices != null && c.Devices.Count > 0) Devices = c.Devices;
             return this;
         }
 

@@ -14,6 +14,7 @@ namespace StaticWeightSystem.Tests
         [InlineData("121", "หนึ่งร้อยยี่สิบเอ็ดบาทถ้วน")]
         [InlineData("1,250.50", "หนึ่งพันสองร้อยห้าสิบบาทห้าสิบสตางค์")]
         [InlineData("11000011", "สิบเอ็ดล้านสิบเอ็ดบาทถ้วน")]
+        [InlineData("1000001", "หนึ่งล้านเอ็ดบาทถ้วน")]
         [InlineData("0.25", "ยี่สิบห้าสตางค์")]
         [InlineData("", "")]
         public void ThaiBahtText_reads_amounts(string amount, string words)
