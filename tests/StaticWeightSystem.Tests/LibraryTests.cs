@@ -14,6 +14,7 @@ namespace StaticWeightSystem.Tests
         [InlineData("121", "หนึ่งร้อยยี่สิบเอ็ดบาทถ้วน")]
         [InlineData("1,250.50", "หนึ่งพันสองร้อยห้าสิบบาทห้าสิบสตางค์")]
         [InlineData("11000011", "สิบเอ็ดล้านสิบเอ็ดบาทถ้วน")]
+        [InlineData("1000001", "หนึ่งล้านเอ็ดบาทถ้วน")]
         [InlineData("0.25", "ยี่สิบห้าสตางค์")]
         [InlineData("", "")]
         public void ThaiBahtText_reads_amounts(string amount, string words)
@@ -78,6 +79,29 @@ namespace StaticWeightSystem.Tests
             Assert.True(grid.Columns["noteColumn"].Visible);
             Assert.Equal(200, grid.Columns["noteColumn"].Width);
             Assert.False(grid.Columns["inv_stateColumn"].Visible);
+        }
+    }
+}
+
+namespace StaticWeightSystem.Tests
+{
+    [Collection("db")]
+    public class FuncTests
+    {
+        public FuncTests(SqlServerFixture fx)
+        {
+            fx.NewDatabase();
+        }
+
+        [Fact]
+        public void getVariable_expands_a_template_line()
+        {
+            var tran = new cTransaction { truck_id = "70-1234", weight_in = 15250m, ws_date_in = new DateTime(2026, 12, 14, 8, 5, 9) };
+            var now = Func.GetDateTimeNow();
+            Assert.Equal(string.Format("{0:dd/MM/yyyy} {0:yyyy} 70-1234 15,250 14/12/2026 08:05:09 {{nothing}}", now),
+                Func.getVariable("%D %Y {truck_id} {weight_in} {ws_date_in} {nothing}", tran));
+            Func.PreferentSet("FMT_DATE", "");
+            Assert.Equal(string.Format("{0:dd/MM/yy}", now), Func.getVariable("%D", null));
         }
     }
 }
