@@ -24,7 +24,6 @@ namespace StaticWeightSystem
         {
             try
             {
-                load_truck();
                 load_customer();
                 load_goods();
                 load_driver();
@@ -42,12 +41,6 @@ namespace StaticWeightSystem
         DataTable pending()
         {
             return Func.db.GetDataTable(String.Format("select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Program.HBD));
-        }
-
-        void load_truck()
-        {
-            cbo_truck_id.Items.Clear();
-            foreach (DataRow r in pending().Rows) cbo_truck_id.Items.Add(r["truck_id"].ToString());
         }
 
         void load_goods()
@@ -184,8 +177,6 @@ namespace StaticWeightSystem
                 txt_weight_in.Text = string.Format("{0:###,##0}", trn.weight_in);
                 txt_weight_out.Text = string.Format("{0:###,##0}", trn.weight_out);
                 txt_weight_net.Text = string.Format("{0:###,##0}", trn.weight_net);
-                load_truck();
-
                 print(trn, completed);
             }
             catch (Exception ex)

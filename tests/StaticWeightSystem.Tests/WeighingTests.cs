@@ -121,7 +121,7 @@ namespace StaticWeightSystem.Tests
 
                 Ui.Run(() => Ui.Call(main, "portSetting_onClick"), DialogResult.OK, answer("wrong"));
                 Assert.False(settingShown);
-                Assert.Equal(new[] { "แจ้งให้ทราบ|OK" }, Ui.Messages);
+                Assert.Contains(Ui.Messages, m => m.Contains("รหัสผ่านไม่ถูกต้อง"));
 
                 Ui.Run(() => Ui.Call(main, "portSetting_onClick"), DialogResult.OK, answer("SETTINGS_PASSWORD"));
                 Assert.True(settingShown);
@@ -149,7 +149,7 @@ namespace StaticWeightSystem.Tests
         static void Weigh(frmWeight w, string truck, string reading)
         {
             Ui.Get<Label>(DisplayInstance(), "lbl_weight").Text = reading;
-            Ui.Get<ComboBox>(w, "cbo_truck_id").Text = truck;
+            Ui.Get<TextBox>(w, "cbo_truck_id").Text = truck;
             Ui.Run(() => Ui.Call(w, "btn_weight_Click"));
         }
 
@@ -223,7 +223,7 @@ namespace StaticWeightSystem.Tests
             try
             {
                 Ui.Run(() => { w.Show(); Ui.Call(w, "btn_weight_Click"); });
-                Assert.Equal(new[] { "แจ้งให้ทราบ|OK" }, Ui.Messages);
+                Assert.Contains(Ui.Messages, m => m.Contains("กรุณากรอกทะเบียนรถ"));
                 Assert.Null(Func.db.GetScalar("select ws_internal_id from tbl_transaction"));
             }
             finally { Close(w); }
