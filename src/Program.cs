@@ -37,8 +37,9 @@ namespace StaticWeightSystem
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 // Single-instance check: another process with the same product name counts as a
-                // running copy.
-                Process[] aaa = Process.GetProcessesByName(Application.ProductName);
+                // running copy. Under Mono another copy is named after the runtime (mono-sgen),
+                // so its command line is read for the program's file name.
+                Process[] aaa = Process.GetProcesses().Where(p => p.ProcessName == Application.ProductName || (p.ProcessName.StartsWith("mono") && System.IO.File.Exists("/proc/" + p.Id + "/cmdline") && System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Application.ProductName + ".exe"))).ToArray();
                 Process kk = null;
                 foreach (Process k in aaa)
                 {
@@ -54,7 +55,8 @@ namespace StaticWeightSystem
                     MessageBox.Show("ตรวจพบโปรแกรมเครื่องชั่งรถบรรทุกถูกเปิดใช้งานอยู่แล้ว", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     IntPtr ptr = kk.Handle;
                     UInt32 id = 0;
-                    GetWindowThreadProcessId(ptr, out id);
+                    // user32.dll is not there under Mono; the id it gives is not used.
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) GetWindowThreadProcessId(ptr, out id);
                     Process.GetCurrentProcess().Kill();
                     return;
                 }
