@@ -113,7 +113,8 @@ namespace StaticWeightSystem.Tests
                     seen.Add(f);
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        Messages.Add(f.Controls.Cast<Control>().Select(c => c.Text).Aggregate(f.Text, (a, b) => a + "|" + b));
+                        // Mono's MessageBoxForm draws its text itself (field msgbox_text), not in a control.
+                        Messages.Add(f.Controls.Cast<Control>().Select(c => c.Text).Aggregate(f.Text, (a, b) => a + "|" + b) + "|" + f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f));
                         f.DialogResult = answer;
                     }
                     else if (onDialog != null) onDialog(f);

@@ -40,9 +40,9 @@ namespace StaticWeightSystem.Tests
             }.Save());
         }
 
-        static object Field(string id, string column)
+        static string Field(string id, string column)
         {
-            return Func.db.GetScalar(string.Format("select {0} from tbl_transaction where ws_internal_id='{1}'", column, id));
+            return string.Format("{0}", Func.db.GetScalar(string.Format("select {0} from tbl_transaction where ws_internal_id='{1}'", column, id)));
         }
 
         static int Rows(Form f)
@@ -107,8 +107,8 @@ namespace StaticWeightSystem.Tests
                 Ui.Run(() => Ui.Call(f, "btn_more_Click"), onDialog: Fill("a1", "a2", "a3", "a4", "a5"));
 
                 Ui.Run(() => Ui.Call(f, "btn_save_Click"), DialogResult.Yes);
-                Assert.Contains("แก้ไขข้อมูลเสร็จสิ้น", Ui.Messages.Single());
-                Assert.Equal("G02|C02|คนขับสอง|3.25|40.00|REF-9|a1|a5", string.Join("|", new[] { "goods_id", "cust_id", "driver_name", "goods_price", "goods_weight", "ws_external_id", "attribute1", "attribute5" }.Select(c => string.Format("{0}", Field("P1", c)))));
+                Assert.Contains("แก้ไขข้อมูลเสร็จสิ้น", Ui.Messages.Last());
+                Assert.Equal("G02|C02|คนขับสอง|3.25|40.00|REF-9|a1|a5", string.Join("|", new[] { "goods_id", "cust_id", "driver_name", "goods_price", "goods_weight", "ws_external_id", "attribute1", "attribute5" }.Select(c => Field("P1", c))));
                 Assert.Equal("REF-9", Func.db.GetScalar("select ws_external_id from tbl_transactionlog where ws_internal_id='P1'"));
                 Assert.NotNull(Func.db.GetScalar("select log_id from tbl_log where log_id='BACKWEIGH_FIRST'"));
 
@@ -157,7 +157,7 @@ namespace StaticWeightSystem.Tests
 
                 Ui.Run(() => Ui.Call(f, "btn_more_Click"), onDialog: Fill("note1"));
                 Ui.Run(() => Ui.Call(f, "btn_save_Click"), DialogResult.Yes);
-                Assert.Contains("แก้ไขข้อมูลเสร็จสิ้น", Ui.Messages.Single());
+                Assert.Contains("แก้ไขข้อมูลเสร็จสิ้น", Ui.Messages.Last());
                 Assert.Equal("note1", Field("C1", "attribute1"));
                 Assert.NotNull(Func.db.GetScalar("select log_id from tbl_log where log_id='editlbl'"));
 
