@@ -119,7 +119,9 @@ namespace StaticWeightSystem.Tests
                 Assert.Equal("DL", Field("P1", "inv_state"));
                 Assert.Equal(0, Rows(f));
 
+                Add("P3", "80-4444", Program.HBD);
                 Ui.Call(f, "btn_refresh_Click");
+                Assert.Equal(1, Rows(f));
                 Ui.Call(f, "btn_clear_Click");
                 Assert.Equal("", Ui.Get<TextBox>(f, "txt_ws_internal_id").Text);
                 Assert.False(Ui.Get<Button>(f, "btn_save").Enabled);
