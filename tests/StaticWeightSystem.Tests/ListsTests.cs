@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
 using StaticWeightSystem.Class;
 using Xunit;
 
@@ -70,6 +72,17 @@ namespace StaticWeightSystem.Tests
         }
 
         /// <summary>
+        /// The reports frmPrint has previewed (class and detail1), closing their windows.
+        /// </summary>
+        static string Printed()
+        {
+            var open = Application.OpenForms.OfType<frmPrint>().ToList();
+            var s = string.Join(",", open.Select(p => (ReportDocument)Ui.Get<CrystalReportViewer>(p, "crystalReportViewer1").ReportSource).Select(r => r.GetType().Name + " " + r.ParameterValues["detail1"]));
+            open.ForEach(p => p.Close());
+            return s;
+        }
+
+        /// <summary>
         /// Fills frmInputBox, frmAttribute or frmDateTime as a user would and confirms with OK.
         /// </summary>
         static Action<Form> Fill(params string[] values)
@@ -114,6 +127,7 @@ namespace StaticWeightSystem.Tests
 
                 Ui.Run(() => Ui.Call(f, "btn_print_Click"));
                 Assert.Empty(Ui.Messages);
+                Assert.Equal("slip1 ()", Printed());
 
                 Ui.Run(() => Ui.Call(f, "btn_delete_Click"), DialogResult.Yes);
                 Assert.Equal("DL", Field("P1", "inv_state"));
@@ -168,6 +182,7 @@ namespace StaticWeightSystem.Tests
                     Func.PreferentSet("POSSLIP", pos);
                     Ui.Run(() => Ui.Call(f, "btn_print_Click"));
                     Assert.Empty(Ui.Messages);
+                    Assert.Equal((pos == "TRUE" ? "slip" : "slip2") + " (สามหมื่นบาทถ้วน)", Printed());
                 }
 
                 Ui.Run(() => Ui.Call(f, "btn_delete_Click"), DialogResult.Yes);
@@ -223,6 +238,8 @@ namespace StaticWeightSystem.Tests
                     reports.SelectedIndex = i;
                     Ui.Run(() => Ui.Call(f, "btn_print_Click"));
                     Assert.Empty(Ui.Messages);
+                    var sf = (SearchField)reports.SelectedItem;
+                    Assert.Equal(sf.field + " " + Func.PreferentGet(sf.value.Replace("HRP", "DOC")), Printed());
                 }
 
                 Ui.Get<DateTimePicker>(f, "dateTimePicker2").Value = DateTime.Today.AddDays(-1);
