@@ -1,10 +1,11 @@
-using System.Windows.Forms;
+using StaticWeightSystem.Class;
 
 namespace StaticWeightSystem
 {
-    public partial class frmCustomer : Form
+    public partial class frmCustomer : frmMaster<cCustomer>
     {
         public frmCustomer()
+            : base("tbl_customer", "cust_id", "ข้อมูลลูกค้า", "รหัสลูกค้า", "ชื่อลูกค้า", "ที่อยู่", "โทรศัพท์", "โทรสาร", "หมายเหตุ")
         {
         }
     }
