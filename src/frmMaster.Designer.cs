@@ -46,6 +46,7 @@ namespace StaticWeightSystem
             // 
             // bindingSource1
             // 
+            this.bindingSource1.DataSource = typeof(T);
             this.bindingSource1.CurrentChanged += new System.EventHandler(this.bindingSource1_CurrentChanged);
             // 
             // flowLayoutPanel1

@@ -69,12 +69,13 @@ namespace StaticWeightSystem
         {
             // Update finds the record by its key, so only a new record takes a key.
             var dr = bindingSource1.Current as DataRowView;
-            if (txt_key != null) txt_key.ReadOnly = dr != null && !dr.IsNew;
+            if (txt_key != null) txt_key.ReadOnly = dr != null && !dr.IsNew && dr.Row.RowState != DataRowState.Added;
         }
 
         protected void btn_new_Click(object sender, EventArgs e)
         {
-            bindingSource1.AddNew();
+            // Mono leaves the position where it was; the new record is made current here.
+            bindingSource1.Position = bindingSource1.IndexOf(bindingSource1.AddNew());
             txt_key.Focus();
         }
 
@@ -82,14 +83,15 @@ namespace StaticWeightSystem
         {
             try
             {
-                if (bindingSource1.Current == null) return;
-                bindingSource1.EndEdit();
-                DataRow row = ((DataRowView)bindingSource1.Current).Row;
-                if (string.Format("{0}", row[key]).Trim() == string.Empty)
+                var dr = bindingSource1.Current as DataRowView;
+                if (dr == null) return;
+                if (string.Format("{0}", dr[key]).Trim() == string.Empty)
                 {
                     MessageBox.Show(string.Format("กรุณาระบุ{0}", captions[Array.FindIndex(fields, p => p.Name == key)]), "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+                bindingSource1.EndEdit();
+                DataRow row = dr.Row;
                 DataTable dt = row.Table.Clone();
                 dt.ImportRow(row);
                 infClass record = dt.ConvertToList<T>()[0];
@@ -114,7 +116,7 @@ namespace StaticWeightSystem
                     var cmd = new SqlCommand(string.Format("delete from {0} where {1}=@key", table, key));
                     cmd.Parameters.AddWithValue("@key", dr[key]);
                     Func.db.ExecuteNonQuery(cmd);
-                    load_data();
+                    bindingSource1.RemoveCurrent();
                 }
             }
             catch (Exception ex)

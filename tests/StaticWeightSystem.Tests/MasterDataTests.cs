@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -29,9 +30,34 @@ namespace StaticWeightSystem.Tests
             return main;
         }
 
+        /// <summary>
+        /// Runs action, answering each message box with answer, and returns the messages' texts
+        /// (Mono draws a message box's text itself, so Ui.Messages does not hold it).
+        /// </summary>
+        static string Say(Action action, DialogResult answer = DialogResult.OK)
+        {
+            var said = new List<string>();
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && seen.Add(f)).ToList())
+                {
+                    said.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return string.Join("|", said);
+        }
+
+        static string said;
+
         static T Child<T>(frmMain main, string menu) where T : Form
         {
-            Ui.Run(() => Ui.Call(main, menu));
+            said = Say(() => Ui.Call(main, menu));
             Application.DoEvents();
             return main.MdiChildren.OfType<T>().SingleOrDefault();
         }
@@ -41,11 +67,11 @@ namespace StaticWeightSystem.Tests
             ((TextBox)f.Controls.Find("txt_" + field, true)[0]).Text = text;
         }
 
-        static void Add(Form f, params string[] values)
+        static string Add(Form f, params string[] values)
         {
             Ui.Call(f, "btn_new_Click");
             for (int i = 0; i < values.Length; i += 2) Type(f, values[i], values[i + 1]);
-            Ui.Run(() => Ui.Call(f, "btn_save_Click"));
+            return Say(() => Ui.Call(f, "btn_save_Click"));
         }
 
         static void Pick(Form f, string key)
@@ -59,13 +85,13 @@ namespace StaticWeightSystem.Tests
         /// </summary>
         static void AddEditDelete(Form f, string key, string name)
         {
-            Add(f, key, "A1", name, "แรก");
-            Add(f, key, "A2", name, "สอง");
+            Assert.Equal("", Add(f, key, "A1", name, "แรก"));
+            Assert.Equal("", Add(f, key, "A2", name, "สอง"));
             Pick(f, "A1");
             Type(f, name, "แก้ไข");
-            Ui.Run(() => Ui.Call(f, "btn_save_Click"));
+            Assert.Equal("", Say(() => Ui.Call(f, "btn_save_Click")));
             Pick(f, "A2");
-            Ui.Run(() => Ui.Call(f, "btn_delete_Click"), DialogResult.Yes);
+            Assert.Equal("คุณต้องการลบข้อมูลใช่หรือไม่ ?", Say(() => Ui.Call(f, "btn_delete_Click"), DialogResult.Yes));
         }
 
         static string Rows(string sql)
@@ -80,15 +106,15 @@ namespace StaticWeightSystem.Tests
             using (var main = Main())
             {
                 var f = Child<frmGoods>(main, "mnugoodsToolStripMenuItem_Click");
-                Add(f, "goods_id", "G1", "goods_name", "ทราย", "goods_price", "120.5", "goods_weight", "1000", "goods_unit", "ตัน");
+                Assert.Equal("", Add(f, "goods_id", "G1", "goods_name", "ทราย", "goods_price", "120.5", "goods_weight", "1000", "goods_unit", "ตัน"));
                 AddEditDelete(f, "goods_id", "goods_name");
                 Pick(f, "G1");
                 Type(f, "goods_price", "130");
-                Ui.Run(() => Ui.Call(f, "btn_save_Click"));
+                Assert.Equal("", Say(() => Ui.Call(f, "btn_save_Click")));
                 // A second open brings the open one forward.
                 Assert.Same(f, Child<frmGoods>(main, "mnugoodsToolStripMenuItem_Click"));
             }
-            Assert.Equal("A1,แก้ไข,0,0,,,;G1,ทราย,130,1000,ตัน,,", Rows("select goods_id,goods_name,goods_price,goods_weight,goods_unit,attribute1,attribute2 from tbl_goods order by goods_id"));
+            Assert.Equal("A1,แก้ไข,0.00,0.00,,,;G1,ทราย,130.00,1000.00,ตัน,,", Rows("select goods_id,goods_name,goods_price,goods_weight,goods_unit,attribute1,attribute2 from tbl_goods order by goods_id"));
         }
 
         [Fact]
@@ -111,8 +137,7 @@ namespace StaticWeightSystem.Tests
             using (var f = new frmCustomer())
             {
                 f.Show();
-                Add(f, "cust_name", "ไม่มีรหัส");
-                Assert.Contains("กรุณาระบุรหัสลูกค้า", Ui.Messages.Single());
+                Assert.Equal("กรุณาระบุรหัสลูกค้า", Add(f, "cust_name", "ไม่มีรหัส"));
             }
             Assert.Null(Func.db.GetScalar("select cust_name from tbl_customer"));
         }
@@ -152,7 +177,7 @@ namespace StaticWeightSystem.Tests
                     f = new frmOwner { MdiParent = main };
                     f.Show();
                 }
-                Add(f, "own_id", "01", "own_name", "บริษัท ทดสอบ จำกัด", "own_address", "1 ถนนสุขุมวิท", "own_phone", "02-1234567", "own_taxid", "0105551234567");
+                Assert.Equal("", Add(f, "own_id", "01", "own_name", "บริษัท ทดสอบ จำกัด", "own_address", "1 ถนนสุขุมวิท", "own_phone", "02-1234567", "own_taxid", "0105551234567"));
             }
             Assert.Equal("บริษัท ทดสอบ จำกัด|1 ถนนสุขุมวิท|โทร 02-1234567|เลขประจำตัวผู้เสียภาษี 0105551234567", string.Join("|", Func.GetHeader("").Select(h => h.description)));
         }
@@ -164,12 +189,12 @@ namespace StaticWeightSystem.Tests
             using (var main = Main())
             {
                 var f = Child<frmUsername>(main, "mnuuserToolStripMenuItem_Click");
-                Add(f, "userid", "u1", "username", "สมชาย", "tsp", "1234");
+                Assert.Equal("", Add(f, "userid", "u1", "username", "สมชาย", "tsp", "1234"));
                 Assert.True(((TextBox)f.Controls.Find("txt_tsp", true)[0]).UseSystemPasswordChar);
                 Assert.False(((DataGridView)f.Controls.Find("dataGridView1", true)[0]).Columns.Contains("tsp"));
                 // Program.Main asks for sign-in when this is not null.
                 Assert.Equal("1234", Func.db.GetScalar("select tsp from tbl_username"));
-                Ui.Run(() => Ui.Call(f, "btn_delete_Click"), DialogResult.Yes);
+                Assert.Equal("คุณต้องการลบข้อมูลใช่หรือไม่ ?", Say(() => Ui.Call(f, "btn_delete_Click"), DialogResult.Yes));
             }
             Assert.Null(Func.db.GetScalar("select tsp from tbl_username"));
         }
@@ -188,11 +213,11 @@ namespace StaticWeightSystem.Tests
                 Ui.Call(f, "cbo_userid_SelectionChangeCommitted");
                 preset.SelectedIndex = 2;
                 Ui.Call(f, "cbo_autherity_SelectionChangeCommitted");
-                Ui.Run(() => Ui.Call(f, "btn_save_Click"));
+                Assert.Equal("", Say(() => Ui.Call(f, "btn_save_Click")));
                 Assert.Equal("True,True", Rows("select allow2,allowb from authen where userid='u1'"));
                 preset.SelectedIndex = 0;
                 Ui.Call(f, "cbo_autherity_SelectionChangeCommitted");
-                Ui.Run(() => Ui.Call(f, "btn_save_Click"));
+                Assert.Equal("", Say(() => Ui.Call(f, "btn_save_Click")));
                 Assert.Equal("1,True,False", Rows("select count(*),allow1,allow2 from authen"));
 
                 // The custom preset lets a box be ticked; the edit is saved at once.
@@ -208,7 +233,7 @@ namespace StaticWeightSystem.Tests
                 // Signing in again takes the rights from authen.
                 Program.login = new cLogin { userid = "u1", username = "สมชาย", IsLogin = true, Autherity = Func.db.GetDataTable("select * from authen where userid='u1'").ConvertToList<Authentication>()[0] };
                 Assert.Null(Child<frmGoods>(main, "mnugoodsToolStripMenuItem_Click"));
-                Assert.Contains("ไม่พบสิทธิเข้าใช้งาน", Ui.Messages.Single());
+                Assert.Equal("ไม่พบสิทธิเข้าใช้งานกรุณาตรวจสอบ หรือ ติดต่อผู้ดูแลระบบ", said);
                 Assert.NotNull(Child<frmCustomer>(main, "mnucustomerToolStripMenuItem_Click"));
             }
         }
