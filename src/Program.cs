@@ -39,7 +39,7 @@ namespace StaticWeightSystem
                 // Single-instance check: another process with the same product name counts as a
                 // running copy. Under Mono another copy is named after the runtime (mono-sgen),
                 // so its command line is read for the program's file name.
-                Process[] aaa = Process.GetProcesses().Where(p => p.ProcessName == Application.ProductName || (p.ProcessName.StartsWith("mono") && System.IO.File.Exists("/proc/" + p.Id + "/cmdline") && System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Application.ProductName + ".exe"))).ToArray();
+                Process[] aaa = Process.GetProcessesByName(Application.ProductName).Concat(Process.GetProcessesByName("mono-sgen").Where(p => System.IO.File.Exists("/proc/" + p.Id + "/cmdline") && System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Application.ProductName + ".exe"))).ToArray();
                 Process kk = null;
                 foreach (Process k in aaa)
                 {

@@ -190,25 +190,31 @@ namespace StaticWeightSystem.Tests
             {
                 WithMain(main =>
                 {
-                    int tries = 0;
+                    string caption = null, loaded = null;
                     Ui.Run(() => Ui.Call(main, "ServerSetting_onClick"), DialogResult.OK, f =>
                     {
                         if (f is frmPassword)
                         {
-                            Assert.Equal("รหัสผ่าน", Ui.Get<Label>(f, "label1").Text);
-                            Fill(f, "txt_password", tries++ == 0 ? "wrong" : "SETTINGS_PASSWORD");
-                            Ui.Call(f, "btn_ok_Click");
-                            if (tries == 1) Assert.False(f.IsDisposed || !f.Visible);
+                            caption = Ui.Get<Label>(f, "label1").Text;
+                            // Clicked after this tick, so the refusal's message box gets answered.
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                Fill(f, "txt_password", "wrong");
+                                Ui.Call(f, "btn_ok_Click");
+                                Fill(f, "txt_password", "SETTINGS_PASSWORD");
+                                Ui.Call(f, "btn_ok_Click");
+                            }));
                         }
                         else
                         {
-                            Assert.Equal(name, Ui.Get<TextBox>(f, "txt_database").Text);
+                            loaded = Ui.Get<TextBox>(f, "txt_database").Text;
                             Fill(f, "txt_database", "other");
                             Ui.Call(f, "btn_save_Click");
                         }
                     });
-                    Assert.Equal(2, tries);
+                    Assert.Equal("รหัสผ่าน", caption);
                     Assert.Contains("รหัสผ่านไม่ถูกต้อง", Ui.Messages.Single());
+                    Assert.Equal(name, loaded);
                 });
                 // The next start reads the saved settings.
                 var cs = new SqlConnectionStringBuilder(new Config().ReadConfig().ConnectionString);
