@@ -66,6 +66,7 @@ namespace StaticWeightSystem.Tests
         {
             string name = "db" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Program.cnf = new Config { ConnectionString = ConnectionString("master") };
+            File.Delete(Config.FileName);
             Program.cnf.ReadConfig();
             Func.db = new MSSQL.mssql(Program.cnf.ConnectionString);
             Func.db.ExecuteNonQuery("create database [" + name + "]");
