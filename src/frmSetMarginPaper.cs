@@ -37,6 +37,12 @@ namespace StaticWeightSystem
         {
             try
             {
+                // Under Mono a box's Value can miss what was typed in it: the typed text is taken
+                // first (outside 0 to 100 it throws and nothing is stored).
+                num_top.Value = Convert.ToDecimal(num_top.Text);
+                num_bottom.Value = Convert.ToDecimal(num_bottom.Text);
+                num_left.Value = Convert.ToDecimal(num_left.Text);
+                num_right.Value = Convert.ToDecimal(num_right.Text);
                 Config_inf cnf = Program.cnf;
                 cnf.MarginTop = (int)num_top.Value;
                 cnf.MarginBottom = (int)num_bottom.Value;

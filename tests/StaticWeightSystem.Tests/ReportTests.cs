@@ -111,23 +111,24 @@ namespace StaticWeightSystem.Tests
             {
                 Ui.Run(() => Ui.Call(main, "toolStripMenuItem11_Click", new ToolStripMenuItem(), EventArgs.Empty), onDialog: f =>
                 {
-                    Ui.Get<NumericUpDown>(f, "num_top").Value = 20;
-                    Ui.Get<NumericUpDown>(f, "num_bottom").Value = 10;
-                    Ui.Get<NumericUpDown>(f, "num_left").Value = 15;
-                    Ui.Get<NumericUpDown>(f, "num_right").Value = 5;
-                    Ui.Call(f, "btn_save_Click");
+                    // The margins are typed, as a user enters them.
+                    Ui.Get<NumericUpDown>(f, "num_top").Text = "5";
+                    Ui.Get<NumericUpDown>(f, "num_bottom").Text = "8";
+                    Ui.Get<NumericUpDown>(f, "num_left").Text = "10";
+                    Ui.Get<NumericUpDown>(f, "num_right").Text = "3";
+                    Ui.Get<Button>(f, "btn_save").PerformClick();
                 });
                 // Mono lists no printer here, so the dialog keeps the stored name; OK saves it.
                 Ui.Run(() => Ui.Call(main, "mnuprintersetupToolStripMenuItem_Click", new ToolStripMenuItem(), EventArgs.Empty), onDialog: f =>
                     f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
                 var saved = (Config)new Config().ReadConfig();
                 File.Delete(Config.FileName);
-                Assert.Equal(new[] { 20, 10, 15, 5 }, new[] { saved.MarginTop, saved.MarginBottom, saved.MarginLeft, saved.MarginRight });
+                Assert.Equal(new[] { 5, 8, 10, 3 }, new[] { saved.MarginTop, saved.MarginBottom, saved.MarginLeft, saved.MarginRight });
                 Assert.Equal("EPSON-LQ", saved.PrinterName);
 
                 string goods = Report(main, "mnugoodsreportToolStripMenuItem_Click", "รายการสินค้า");
                 Assert.Contains("Printer: EPSON-LQ", goods);
-                Assert.Contains("Margins (twips): top 1134, bottom 567, left 850, right 283", goods);
+                Assert.Contains("Margins (twips): top 283, bottom 453, left 567, right 170", goods);
             }
         }
 
