@@ -23,8 +23,8 @@ namespace StaticWeightSystem
         }
 
         /// <summary>
-        /// These presets build the fixed rights sets. The administrator preset grants only allowe
-        /// and allowf, while the manager preset grants allow1 through allowb.
+        /// These presets build the fixed rights sets. The administrator preset grants every right,
+        /// while the manager preset grants allow1 through allowb.
         /// </summary>
         private void Default()
         {
@@ -87,19 +87,19 @@ namespace StaticWeightSystem
 
             auth_aministrator = new Authentication(false)
             {
-                allow1 = false,
-                allow2 = false,
-                allow3 = false,
-                allow4 = false,
-                allow5 = false,
-                allow6 = false,
-                allow7 = false,
-                allow8 = false,
-                allow9 = false,
-                allowa = false,
-                allowb = false,
-                allowc = false,
-                allowd = false,
+                allow1 = true,
+                allow2 = true,
+                allow3 = true,
+                allow4 = true,
+                allow5 = true,
+                allow6 = true,
+                allow7 = true,
+                allow8 = true,
+                allow9 = true,
+                allowa = true,
+                allowb = true,
+                allowc = true,
+                allowd = true,
                 allowe = true,
                 allowf = true,
             };

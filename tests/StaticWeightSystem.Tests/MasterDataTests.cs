@@ -215,6 +215,10 @@ namespace StaticWeightSystem.Tests
                 Ui.Call(f, "cbo_autherity_SelectionChangeCommitted");
                 Assert.Equal("", Say(() => Ui.Call(f, "btn_save_Click")));
                 Assert.Equal("True,True", Rows("select allow2,allowb from authen where userid='u1'"));
+                preset.SelectedIndex = 3;
+                Ui.Call(f, "cbo_autherity_SelectionChangeCommitted");
+                Assert.Equal("", Say(() => Ui.Call(f, "btn_save_Click")));
+                Assert.Equal("True,True,True", Rows("select allow1,allowb,allowf from authen where userid='u1'"));
                 preset.SelectedIndex = 0;
                 Ui.Call(f, "cbo_autherity_SelectionChangeCommitted");
                 Assert.Equal("", Say(() => Ui.Call(f, "btn_save_Click")));
