@@ -49,6 +49,24 @@ namespace StaticWeightSystem
 			return "'" + (value ?? string.Empty).Replace("'", "''") + "'";
 		}
 
+		/// <summary>
+		/// Opens the connection of a step. When the server can't be reached, the error is shown
+		/// and the step goes no further.
+		/// </summary>
+		private static bool Open(SqlConnection sqlConnection)
+		{
+			try
+			{
+				sqlConnection.Open();
+				return true;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return false;
+			}
+		}
+
 		private void btn_test_connect_Click(object sender, EventArgs e)
 		{
 			try
@@ -72,7 +90,7 @@ namespace StaticWeightSystem
 		{
 			using (SqlConnection sqlConnection = new SqlConnection(Program.cnf.ConnectionString))
 			{
-				sqlConnection.Open();
+				if (!Open(sqlConnection)) return;
 				using (SqlCommand sqlCommand = new SqlCommand(string.Format("create database {0}", QuoteName(Func.DatabaseName)), sqlConnection))
 				{
 					try
@@ -109,7 +127,7 @@ namespace StaticWeightSystem
 		{
 			using (SqlConnection sqlConnection = new SqlConnection(Program.cnf.ConnectionString))
 			{
-				sqlConnection.Open();
+				if (!Open(sqlConnection)) return;
 				// The backup file is written as "<AppDirectory>\<DatabaseName>_bk". The path is
 				// resolved by the SQL Server service, so it must be writable from the server
 				// machine, not only from this client.
@@ -143,14 +161,16 @@ namespace StaticWeightSystem
 			list.Add(new cRegister());
 			// The connection string is pointed at the new database by replacing every occurrence
 			// of "master", so it assumes the setup string names master and that nothing else in it
-			// contains that word. The rewritten string is saved below and reused by every later
-			// step.
-			Program.cnf.ConnectionString = Program.cnf.ConnectionString.Replace("master", Func.DatabaseName);
-			using (SqlConnection sqlConnection = new SqlConnection(Program.cnf.ConnectionString))
+			// contains that word. The rewritten string is kept and saved below once it opens, and
+			// reused by every later step.
+			string connectionString = Program.cnf.ConnectionString.Replace("master", Func.DatabaseName);
+			bool failed = false;
+			using (SqlConnection sqlConnection = new SqlConnection(connectionString))
 			{
-				sqlConnection.Open();
+				if (!Open(sqlConnection)) return;
 				// Settings are saved only after Open succeeds, so a database that cannot be
 				// reached never overwrites the stored connection string.
+				Program.cnf.ConnectionString = connectionString;
 				Program.cnf.SaveConfig();
 				using (List<infClass>.Enumerator enumerator = list.GetEnumerator())
 				{
@@ -168,6 +188,7 @@ namespace StaticWeightSystem
 							}
 							catch (Exception ex)
 							{
+								failed = true;
 								MessageBox.Show(ex.Message, "อจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							}
 						}
@@ -179,7 +200,8 @@ namespace StaticWeightSystem
 			Func.db = null;
 			Func.db = new MSSQL.mssql(Program.cnf.ConnectionString);
 			FuncDebug.initial();
-			this.btn_create_tb.Enabled = false;
+			// The step stays open while any table failed, so it can be run again.
+			this.btn_create_tb.Enabled = failed;
 		}
 
 		private void btn_drop_table_Click(object sender, EventArgs e)

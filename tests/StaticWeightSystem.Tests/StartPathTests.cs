@@ -62,6 +62,19 @@ namespace StaticWeightSystem.Tests
                 Program.cnf.ReadConfig();
                 Assert.Throws<SqlException>(() => new MSSQL.mssql(Program.cnf.ConnectionString).Open());
 
+                // With the server unreachable, the create steps show the error and keep the setting.
+                using (var unreachable = new frmCreate())
+                {
+                    unreachable.Show();
+                    string setting = Program.cnf.ConnectionString;
+                    foreach (var step in new[] { "btn_create_db_Click", "btn_create_tb_Click" })
+                    {
+                        Ui.Run(() => Ui.Call(unreachable, step));
+                        Assert.Single(Ui.Messages);
+                    }
+                    Assert.Equal(setting, Program.cnf.ConnectionString);
+                }
+
                 var fsv = new frmSettingServer();
                 fsv.Show();
                 Assert.Equal("localhost", Ui.Get<TextBox>(fsv, "txt_server").Text);
