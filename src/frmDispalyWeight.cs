@@ -130,8 +130,9 @@ namespace StaticWeightSystem
                     while (vdata.Length < 50)
                     {
                         int c = sp.ReadByte();
-                        // ReadByte consumes one byte that is not added to vdata. The Read call
+                        // ReadByte waits for the first byte, which starts vdata. The Read call
                         // then returns what is already buffered.
+                        vdata += Convert.ToChar(c);
                         Byte[] buffer = new Byte[sp.ReadBufferSize];
                         int bt = sp.Read(buffer, 0, buffer.Length);
                         vdata += Encoding.ASCII.GetString(buffer, 0, bt);
@@ -248,7 +249,7 @@ namespace StaticWeightSystem
                                 // strip lowercase 'k' and 'g' unit letters.
                                 string sTmp = searr[searr.Length - 2].ToLower();
 
-                                textBox1.Text = string.Format("12==>{0},{1},{2}", sSoure, sTmp.Length, lenFormat);
+                                this.Invoke(new MethodInvoker(() => textBox1.Text = string.Format("12==>{0},{1},{2}", sSoure, sTmp.Length, lenFormat)));
                                 // lenFormat comes from Devices[0].TcpPort and holds the expected
                                 // frame width here. Frames of any other length are ignored without
                                 // updating the display.
@@ -300,9 +301,9 @@ namespace StaticWeightSystem
                                     default:
                                         break;
                                 }
-                                    textBox1.Text = string.Format("1==>{0}", sTmp);
+                                    this.Invoke(new MethodInvoker(() => textBox1.Text = string.Format("1==>{0}", sTmp)));
                                     object sWei = wei.Value(sTmp);
-                                    textBox1.Text = string.Format("2==>{0}", sTmp);
+                                    this.Invoke(new MethodInvoker(() => textBox1.Text = string.Format("2==>{0}", sTmp)));
                                     // Readings are compared as whole numbers, so fractional
                                     // changes do not reset stability. Convert.ToInt64 rounds to
                                     // the nearest integer, with halves going to the even one.
@@ -366,7 +367,7 @@ namespace StaticWeightSystem
                             }
                             else
                             {
-                                lbl_weight.Text = string.Format("{0}", "- Error -");
+                                this.Invoke(new MethodInvoker(() => lbl_weight.Text = string.Format("{0}", "- Error -")));
                                 serialPort1.DiscardInBuffer();
                             }
                         }
@@ -376,10 +377,13 @@ namespace StaticWeightSystem
                             serialPort1.DiscardInBuffer();
                             // After a timeout, polling stops for good until the window is
                             // reopened.
-                            timer1.Stop();
+                            this.Invoke(new MethodInvoker(() =>
+                            {
+                                timer1.Stop();
 
-                            lbl_weight.Text = string.Format("{0}", "- Error -");
-                            MessageBox.Show("กรุณาตรวจสอบสัญาญจากเครื่องชั่ง", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                lbl_weight.Text = string.Format("{0}", "- Error -");
+                                MessageBox.Show("กรุณาตรวจสอบสัญาญจากเครื่องชั่ง", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            }));
 
                         }
 
@@ -389,13 +393,18 @@ namespace StaticWeightSystem
             }
             catch (TimeoutException ex)
             {
-                timer1.Stop();
-                Program.ActivityLog.log(libLogs.emLogId.eUser, libLogs.emLogType.Error, ex.Message);
-                lbl_weight.Text = string.Format("{0}", "- Error -");
-                MessageBox.Show("กรุณาตรวจสอบสัญาญจากเครื่องชั่ง", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    timer1.Stop();
+                    Program.ActivityLog.log(libLogs.emLogId.eUser, libLogs.emLogType.Error, ex.Message);
+                    lbl_weight.Text = string.Format("{0}", "- Error -");
+                    MessageBox.Show("กรุณาตรวจสอบสัญาญจากเครื่องชั่ง", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }));
             }
             catch (Exception)
             {
+                // A pass that fails shows the error instead of keeping the last weight.
+                this.Invoke(new MethodInvoker(() => lbl_weight.Text = string.Format("{0}", "- Error -")));
             }
         }
 
@@ -431,13 +440,9 @@ namespace StaticWeightSystem
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // DoWork marshals the whole processweight call back onto the UI thread. So the
-            // blocking ReadLine runs on the UI thread, and the InvokeRequired branches in
-            // processweight take the else path.
-            this.Invoke(new MethodInvoker(() =>
-            {
-                processweight();
-            }));
+            // The pass runs on the worker thread, so the blocking ReadLine does not hold up the
+            // window; processweight hands every change of a control to the UI thread.
+            processweight();
         }
     }
 }

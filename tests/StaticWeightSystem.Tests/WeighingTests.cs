@@ -91,6 +91,44 @@ namespace StaticWeightSystem.Tests
         }
 
         /// <summary>
+        /// An indicator that sends a frame only every two seconds is waited for off the window's
+        /// thread: the window keeps answering, and the reading shows. Mono opens the pty only with
+        /// the LD_PRELOAD helper, which the README's test command sets.
+        /// </summary>
+        [Fact]
+        public void Display_SlowIndicator_LeavesTheWindowAnswering()
+        {
+            fx.NewDatabase();
+            string port = Path.Combine(fx.DataDir, "SLOW"), feeder = Path.Combine(fx.DataDir, "slow.sh");
+            File.WriteAllText(feeder, "while :; do printf '+0001500 kg\\r\\n'; sleep 2; done\n");
+            var slow = Process.Start(new ProcessStartInfo("socat", "PTY,raw,echo=0,link=" + port + " \"EXEC:/bin/bash " + feeder + "\"") { UseShellExecute = false });
+            var owner = new Form();
+            try
+            {
+                Assert.True(WaitFor(() => File.Exists(port), 5));
+                Program.cnf.Devices[0].Comport = port;
+                Ui.Run(() => { owner.Show(); frmDispalyWeight.Run(owner); });
+                Assert.True(Ui.Get<SerialPort>(DisplayInstance(), "serialPort1").IsOpen);
+                var clock = Stopwatch.StartNew();
+                long last = 0, longest = 0;
+                while (clock.ElapsedMilliseconds < 5000)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                    longest = Math.Max(longest, clock.ElapsedMilliseconds - last);
+                    last = clock.ElapsedMilliseconds;
+                }
+                Assert.InRange(longest, 0, 1000);
+                Assert.Equal("1500", Ui.Get<Label>(DisplayInstance(), "lbl_weight").Text);
+            }
+            finally
+            {
+                Close(owner);
+                slow.Kill();
+            }
+        }
+
+        /// <summary>
         /// Job 2: the port setting behind the settings password; a wrong password is refused, the
         /// right one opens frmSettiing, whose change is saved and read by the reopened display.
         /// </summary>
