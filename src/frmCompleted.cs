@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using StaticWeightSystem.Class;
@@ -58,7 +59,7 @@ namespace StaticWeightSystem
                     // 23:59:59 on Date2, whose out-date is after Program.HBD, and that are not
                     // marked 'DL'. The same query appears in btn_refresh_Click and
                     // btn_delete_Click, so keep all three in step.
-                    this.cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format("select * from tbl_transaction where (ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}') and ws_date_out > '{2:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Date1, Date2, Program.HBD));
+                    this.cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where (ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}') and ws_date_out > '{2:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Date1, Date2, Program.HBD));
                 }
 
                 DataGridViewHeaderText.Add(dataGridView1, "ws_internal_id", "เลขที่ใบชั่ง");
@@ -71,8 +72,8 @@ namespace StaticWeightSystem
                 DataGridViewHeaderText.Add(dataGridView1, "goods_name", "ชื่อสินค้า", DataGridViewContentAlignment.BottomLeft, 200);
                 DataGridViewHeaderText.Add(dataGridView1, "goods_price", "ราคา/หน่วย", "###,##0.00", DataGridViewContentAlignment.MiddleRight);
                 DataGridViewHeaderText.Add(dataGridView1, "goods_weight", "นน/หน่วย", "###,##0", DataGridViewContentAlignment.MiddleRight);
-                DataGridViewHeaderText.Add(dataGridView1, "cust_id", "รหัสสินค้า");
-                DataGridViewHeaderText.Add(dataGridView1, "cust_mame", "ชื่อสินค้า", DataGridViewContentAlignment.BottomLeft, 200);
+                DataGridViewHeaderText.Add(dataGridView1, "cust_id", "รหัสลูกค้า");
+                DataGridViewHeaderText.Add(dataGridView1, "cust_name", "ชื่อลูกค้า", DataGridViewContentAlignment.BottomLeft, 200);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_in", "นน.(เข้า)", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_out", "นน.(ออก)", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_net", "คงเหลือ", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
@@ -111,7 +112,7 @@ namespace StaticWeightSystem
 
         private void btn_refresh_Click(object sender, EventArgs e)
         {
-             this.cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format("select * from tbl_transaction where (ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}') and ws_date_out > '{2:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Date1, Date2, Program.HBD));
+             this.cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where (ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}') and ws_date_out > '{2:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Date1, Date2, Program.HBD));
         }
 
         private void btn_print_Click(object sender, EventArgs e)
@@ -131,9 +132,9 @@ namespace StaticWeightSystem
                     if (Func.PreferentGet("POSSLIP").ToString() == "TRUE")
                     {
                         List<SearchField> headerfields = new List<SearchField>();
-                        // The amount in words is built from the displayed total text, which
-                        // show_data formats with thousands separators.
-                        headerfields.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText(txt_total_price.Text, false)) });
+                        // The amount in words is built from the printed record's total, net weight
+                        // times price, with its satang.
+                        headerfields.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText((trn2.weight_net * trn2.goods_price).ToString(CultureInfo.InvariantCulture), false)) });
                         headerfields.Add(new SearchField { field = "detail2", description = string.Format("พิมพ์ครั้งที่ : {0}", trn2.inc_print) });
 
                         List<SearchField> footerfields = new List<SearchField>();
@@ -145,7 +146,7 @@ namespace StaticWeightSystem
                     else
                     {
                         List<SearchField> headerfields = new List<SearchField>();
-                        headerfields.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText(txt_total_price.Text, false)) });
+                        headerfields.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText((trn2.weight_net * trn2.goods_price).ToString(CultureInfo.InvariantCulture), false)) });
                         headerfields.Add(new SearchField { field = "detail2", description = string.Format("พิมพ์ครั้งที่ : {0}", trn2.inc_print) });
 
                         List<SearchField> footerfields = new List<SearchField>();
@@ -462,7 +463,7 @@ namespace StaticWeightSystem
 
                 // The record must still exist with an out-date after Program.HBD, the same cutoff
                 // the list uses, before it is marked.
-                object obj = Func.db.GetScalar(string.Format("select ws_internal_id from tbl_transaction where ws_internal_id ='{0}' and ws_date_out > '{1:yyyy-MM-dd}'", txt_ws_internal_id.Text.Replace("'", "''"), Program.HBD));
+                object obj = Func.db.GetScalar(string.Format(CultureInfo.InvariantCulture, "select ws_internal_id from tbl_transaction where ws_internal_id ='{0}' and ws_date_out > '{1:yyyy-MM-dd}'", txt_ws_internal_id.Text.Replace("'", "''"), Program.HBD));
                 if (obj != null)
                 {
                     // Deletion only sets inv_state to 'DL', and the list query filters that state
@@ -480,7 +481,7 @@ namespace StaticWeightSystem
 
                 // The list is reloaded after any confirmed delete, whether or not a row was
                 // marked.
-                this.cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format("select * from tbl_transaction where (ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}') and ws_date_out > '{2:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Date1, Date2, Program.HBD));
+                this.cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where (ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}') and ws_date_out > '{2:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Date1, Date2, Program.HBD));
             }
         }
 
@@ -488,7 +489,9 @@ namespace StaticWeightSystem
         {
             // Reads the binding source's current row rather than e.RowIndex, so the record shown
             // is whichever row the grid has made current.
+            // Current is null when the list has no rows. In that case nothing is loaded.
             DataRowView r = (DataRowView)this.cTransactionBindingSource.Current;
+            if (r == null) return;
             cTransaction trn = GetTruck(r["truck_id"].ToString(), r["ws_internal_id"].ToString());
             if (trn != null)
             {
@@ -503,14 +506,15 @@ namespace StaticWeightSystem
 
         private void txt_goods_weight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Changes apply only on Enter. The text must parse as a decimal, or Convert.ToDecimal
-            // throws.
+            // Changes apply only on Enter. Text that does not parse as a decimal is refused with
+            // a message and changes nothing.
             if (e.KeyChar == '\r' || e.KeyChar == '\n')
             {
                 cTransaction trn = GetTruck(cbo_truck_id.Text, txt_ws_internal_id.Text);
                 if (trn != null)
                 {
-                    trn.goods_weight = Convert.ToDecimal(txt_goods_weight.Text);
+                    try { trn.goods_weight = Convert.ToDecimal(txt_goods_weight.Text); }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
                     DataRowView r2 = (DataRowView)this.cTransactionBindingSource.Current;
                     if (r2 != null)
@@ -535,7 +539,8 @@ namespace StaticWeightSystem
                 cTransaction trn = GetTruck(cbo_truck_id.Text, txt_ws_internal_id.Text);
                 if (trn != null)
                 {
-                    trn.goods_price = Convert.ToDecimal(txt_goods_price.Text);
+                    try { trn.goods_price = Convert.ToDecimal(txt_goods_price.Text); }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
                     DataRowView r2 = (DataRowView)this.cTransactionBindingSource.Current;
                     if (r2 != null)

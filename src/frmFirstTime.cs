@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using WeightSDK;
 
@@ -39,7 +40,7 @@ namespace StaticWeightSystem
             {
                 // The pending list uses Program.HBD as its date cut-off, not DateUse. DateUse only
                 // feeds the window title.
-                cTransactionBindingSource.DataSource = Func.db.GetDataTable(String.Format("select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Program.HBD));
+                cTransactionBindingSource.DataSource = Func.db.GetDataTable(String.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Program.HBD));
                 DataGridViewHeaderText.Add(dataGridView1, "ws_internal_id", "เลขที่ใบชั่ง");
                 DataGridViewHeaderText.Add(dataGridView1, "truck_id", "ทะเบียน(หัว)");
                 DataGridViewHeaderText.Add(dataGridView1, "trailer_id", "ทะเบียน(หาง)");
@@ -50,7 +51,7 @@ namespace StaticWeightSystem
                 DataGridViewHeaderText.Add(dataGridView1, "goods_price", "ราคา/หน่วย", "###,##0.00", DataGridViewContentAlignment.MiddleRight);
                 DataGridViewHeaderText.Add(dataGridView1, "goods_weight", "นน/หน่วย", "###,##0", DataGridViewContentAlignment.MiddleRight);
                 DataGridViewHeaderText.Add(dataGridView1, "cust_id", "รหัสลูกค้า");
-                DataGridViewHeaderText.Add(dataGridView1, "cust_mame", "ชื่อสินค้า", DataGridViewContentAlignment.BottomLeft, 200);
+                DataGridViewHeaderText.Add(dataGridView1, "cust_name", "ชื่อลูกค้า", DataGridViewContentAlignment.BottomLeft, 200);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_in", "นน.(เข้า)", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_out", "นน.(ออก)", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_net", "คงเหลือ", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
@@ -451,7 +452,7 @@ namespace StaticWeightSystem
 
         private void btn_refresh_Click(object sender, EventArgs e)
         {
-            cTransactionBindingSource.DataSource = Func.db.GetDataTable(String.Format("select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Program.HBD));
+            cTransactionBindingSource.DataSource = Func.db.GetDataTable(String.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Program.HBD));
         }
 
         private void btn_delete_Click(object sender, EventArgs e)
@@ -467,7 +468,7 @@ namespace StaticWeightSystem
                 {
                     // The entry is re-read with the same date cut-off as the list. This makes sure
                     // it still exists in the pending set before it is marked.
-                    var cnt = Func.db.GetScalar(string.Format("select ws_internal_id from tbl_transaction where ws_internal_id ='{0}' and ws_date_out <= '{1:yyyy-MM-dd}'", txt_ws_internal_id.Text.Replace("'", "''"), Program.HBD));
+                    var cnt = Func.db.GetScalar(string.Format(CultureInfo.InvariantCulture, "select ws_internal_id from tbl_transaction where ws_internal_id ='{0}' and ws_date_out <= '{1:yyyy-MM-dd}'", txt_ws_internal_id.Text.Replace("'", "''"), Program.HBD));
                     if (cnt != null)
                     {
                         // Deletion only sets inv_state to 'DL'. The row stays in the table, and
@@ -485,7 +486,7 @@ namespace StaticWeightSystem
                     }
                     // The list is reloaded so the entry just marked 'DL' leaves the grid, whether
                     // or not the update touched any row.
-                    cTransactionBindingSource.DataSource = Func.db.GetDataTable(String.Format("select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' order by ws_date_in desc", Program.HBD));
+                    cTransactionBindingSource.DataSource = Func.db.GetDataTable(String.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' order by ws_date_in desc", Program.HBD));
 
                 }
             }
@@ -498,13 +499,15 @@ namespace StaticWeightSystem
         private void txt_goods_price_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only Enter, carriage return 13 or line feed 10, commits the typed price. Other keys
-            // leave the entry unchanged. The text must parse as a decimal.
+            // leave the entry unchanged. Text that does not parse as a decimal is refused with a
+            // message.
             if (e.KeyChar == 13 || e.KeyChar == 10)
             {
                 var trn = GetTruck(cbo_truck_id.Text, txt_ws_internal_id.Text);
                 if (trn != null)
                 {
-                    trn.goods_price = Convert.ToDecimal(txt_goods_price.Text);
+                    try { trn.goods_price = Convert.ToDecimal(txt_goods_price.Text); }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
                     var f = (DataRowView)cTransactionBindingSource.Current;
                     if (f != null)
                     {
@@ -527,7 +530,8 @@ namespace StaticWeightSystem
                 var trn = GetTruck(cbo_truck_id.Text, txt_ws_internal_id.Text);
                 if (trn != null)
                 {
-                    trn.goods_weight = Convert.ToDecimal(txt_goods_weight.Text);
+                    try { trn.goods_weight = Convert.ToDecimal(txt_goods_weight.Text); }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
                     var f = (DataRowView)cTransactionBindingSource.Current;
                     if (f != null)
                     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using StaticWeightSystem.Class;
 using WeightSDK;
@@ -73,7 +74,7 @@ namespace StaticWeightSystem
                 // 00:00:00 and 23:59:59, so both end dates are included. The ISO form with 'T'
                 // lets SQL Server read the literal the same way under any language or date-format
                 // setting. Rows with inv_state 'DL' are the deleted records and are left out.
-                cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format("select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dateTimePicker1.Value, dateTimePicker2.Value));
+                cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dateTimePicker1.Value, dateTimePicker2.Value));
 
                 DataGridViewHeaderText.Add(dataGridView1, "ws_internal_id", "เลขที่ใบชั่ง");
                 DataGridViewHeaderText.Add(dataGridView1, "truck_id", "ทะเบียน(หัว)");
@@ -85,8 +86,8 @@ namespace StaticWeightSystem
                 DataGridViewHeaderText.Add(dataGridView1, "goods_name", "ชื่อสินค้า", DataGridViewContentAlignment.BottomLeft, 200);
                 DataGridViewHeaderText.Add(dataGridView1, "goods_price", "ราคา/หน่วย", "###,##0.00", DataGridViewContentAlignment.MiddleRight);
                 DataGridViewHeaderText.Add(dataGridView1, "goods_weight", "นน/หน่วย", "###,##0", DataGridViewContentAlignment.MiddleRight);
-                DataGridViewHeaderText.Add(dataGridView1, "cust_id", "รหัสสินค้า");
-                DataGridViewHeaderText.Add(dataGridView1, "cust_mame", "ชื่อสินค้า", DataGridViewContentAlignment.BottomLeft, 200);
+                DataGridViewHeaderText.Add(dataGridView1, "cust_id", "รหัสลูกค้า");
+                DataGridViewHeaderText.Add(dataGridView1, "cust_name", "ชื่อลูกค้า", DataGridViewContentAlignment.BottomLeft, 200);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_in", "นน.(เข้า)", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_out", "นน.(ออก)", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
                 DataGridViewHeaderText.Add(dataGridView1, "weight_net", "คงเหลือ", "###,##0", DataGridViewContentAlignment.MiddleRight, 80);
@@ -128,9 +129,9 @@ namespace StaticWeightSystem
         {
             try
             {
-                // This only checks whether any record exists in the range. A non-null scalar means
-                // at least one row was found.
-                if (Func.db.GetScalar(string.Format("select ws_internal_id from tbl_transaction where ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dateTimePicker1.Value, dateTimePicker2.Value)) != null)
+                // This only checks whether any record that is not deleted exists in the range. A
+                // non-null scalar means at least one row was found.
+                if (Func.db.GetScalar(string.Format(CultureInfo.InvariantCulture, "select ws_internal_id from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dateTimePicker1.Value, dateTimePicker2.Value)) != null)
                 {
                     SearchField sf = (SearchField)cbo_reports.SelectedItem;
 
@@ -165,7 +166,7 @@ namespace StaticWeightSystem
                 // column. The column name is not typed by the user; it comes from the fixed list
                 // in load_SearchField.
                 string where = string.Format("{0} like '{1}%'", sf.field, txt_search.Text.Replace("'", "''"));
-                cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format("select * from tbl_transaction where ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}' and inv_state <> 'DL' and {2}", dateTimePicker1.Value, dateTimePicker2.Value, where));
+                cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}' and inv_state <> 'DL' and {2}", dateTimePicker1.Value, dateTimePicker2.Value, where));
                
             }
             catch (Exception ex)
@@ -195,7 +196,7 @@ namespace StaticWeightSystem
             {
                 SearchField sf = (SearchField)cbo_search.SelectedItem;
                 string where = string.Format("{0} like '{1}%'", sf.field, txt_search.Text.Replace("'", "''"));
-                cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format("select * from tbl_transaction where ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}' and inv_state <> 'DL' and {2}", dateTimePicker1.Value, dateTimePicker2.Value, where));
+                cTransactionBindingSource.DataSource = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}' and inv_state <> 'DL' and {2}", dateTimePicker1.Value, dateTimePicker2.Value, where));
                
             }
             catch (Exception ex)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using StaticWeightSystem.Class;
@@ -40,7 +41,7 @@ namespace StaticWeightSystem
         /// </summary>
         DataTable pending()
         {
-            return Func.db.GetDataTable(String.Format("select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Program.HBD));
+            return Func.db.GetDataTable(String.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and  ws_date_out <= '{0:yyyy-MM-dd}' and inv_state <> 'DL' order by ws_date_in desc", Program.HBD));
         }
 
         void load_goods()
@@ -202,7 +203,7 @@ namespace StaticWeightSystem
             var ds = tbl.ConvertToList<cTransaction>();
 
             List<SearchField> detail1 = new List<SearchField>();
-            detail1.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText(string.Format("{0:###,##0}", trn.weight_net * trn.goods_price), false)) });
+            detail1.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText((trn.weight_net * trn.goods_price).ToString(CultureInfo.InvariantCulture), false)) });
             detail1.Add(new SearchField { field = "detail2", description = string.Format("พิมพ์ครั้งที่ : {0}", trn.inc_print) });
             List<SearchField> footer = new List<SearchField>();
             footer.Add(new SearchField { field = "footer1", description = string.Format("{0}", Func.PreferentGet("FT1_SLIP")) });

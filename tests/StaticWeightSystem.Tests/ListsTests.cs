@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
@@ -96,6 +98,19 @@ namespace StaticWeightSystem.Tests
             };
         }
 
+        /// <summary>
+        /// Text that is not a number, entered as the price or the unit weight, is refused with a
+        /// message.
+        /// </summary>
+        static void RefusesText(Form f)
+        {
+            foreach (var box in new[] { "txt_goods_price", "txt_goods_weight" })
+            {
+                Ui.Run(() => Enter(f, box, "abc"));
+                Assert.Single(Ui.Messages);
+            }
+        }
+
         [Fact]
         public void Pending_list_edits_saves_prints_and_deletes_a_waiting_truck()
         {
@@ -116,6 +131,7 @@ namespace StaticWeightSystem.Tests
                 Enter(f, "txt_goods_price", "3.25");
                 Enter(f, "txt_goods_weight", "40");
                 Assert.Equal("300", Ui.Get<TextBox>(f, "txt_volume").Text);
+                RefusesText(f);
                 Ui.Run(() => Ui.Call(f, "btn_external_id_Click"), onDialog: Fill("REF-9"));
                 Ui.Run(() => Ui.Call(f, "btn_more_Click"), onDialog: Fill("a1", "a2", "a3", "a4", "a5"));
 
@@ -159,7 +175,7 @@ namespace StaticWeightSystem.Tests
         [Fact]
         public void Completed_list_shows_the_chosen_range_and_saves_prints_deletes()
         {
-            Add("C1", "70-1111", DateTime.Now);
+            Add("C1", "70-1111", DateTime.Now, net: 12001);
             Add("C2", "70-2222", DateTime.Today.AddDays(-10));
             Add("P1", "70-3333", Program.HBD);
             Func.db.ExecuteNonQuery(new cOwner { own_id = "O1", own_name = "ผู้ประกอบการ" }.Save());
@@ -169,7 +185,7 @@ namespace StaticWeightSystem.Tests
                 Assert.Empty(Ui.Messages);
                 Assert.Equal(1, Rows(f));
                 DoubleClick(f, 0);
-                Assert.Equal("15,000|3,000|12,000|240|30,000", string.Join("|", new[] { "txt_weight_in", "txt_weight_out", "txt_weight_net", "txt_volume", "txt_total_price" }.Select(c => Ui.Get<TextBox>(f, c).Text)));
+                Assert.Equal("15,000|2,999|12,001|240|30,003", string.Join("|", new[] { "txt_weight_in", "txt_weight_out", "txt_weight_net", "txt_volume", "txt_total_price" }.Select(c => Ui.Get<TextBox>(f, c).Text)));
 
                 Ui.Run(() => Ui.Call(f, "btn_more_Click"), onDialog: Fill("note1"));
                 Ui.Run(() => Ui.Call(f, "btn_save_Click"), DialogResult.Yes);
@@ -182,8 +198,9 @@ namespace StaticWeightSystem.Tests
                     Func.PreferentSet("POSSLIP", pos);
                     Ui.Run(() => Ui.Call(f, "btn_print_Click"));
                     Assert.Empty(Ui.Messages);
-                    Assert.Equal((pos == "TRUE" ? "slip" : "slip2") + " (สามหมื่นบาทถ้วน)", Printed());
+                    Assert.Equal((pos == "TRUE" ? "slip" : "slip2") + " (สามหมื่นสองบาทห้าสิบสตางค์)", Printed());
                 }
+                RefusesText(f);
 
                 Ui.Run(() => Ui.Call(f, "btn_delete_Click"), DialogResult.Yes);
                 Assert.Equal("DL", Field("C1", "inv_state"));
@@ -200,6 +217,8 @@ namespace StaticWeightSystem.Tests
                 Ui.Run(() => f.Show(), onDialog: d => d.Close());
                 Assert.Single(Ui.Messages);
                 Assert.Equal(0, Rows(f));
+                Ui.Call(f, "dataGridView1_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("", Ui.Get<TextBox>(f, "txt_ws_internal_id").Text);
             }
         }
 
@@ -214,6 +233,9 @@ namespace StaticWeightSystem.Tests
             {
                 f.Show();
                 Assert.Equal(2, Rows(f));
+                var customer = Ui.Get<DataGridView>(f, "dataGridView1").Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "cust_name");
+                Assert.True(customer.Visible);
+                Assert.Equal("ชื่อลูกค้า", customer.HeaderText);
 
                 var search = Ui.Get<ComboBox>(f, "cbo_search");
                 var prefix = new[] { "60", "T60", "G02", "หิ", "C02", "ลูกค้าส", "X" };
@@ -248,6 +270,19 @@ namespace StaticWeightSystem.Tests
                 Ui.Run(() => Ui.Call(f, "btn_print_Click"));
                 Assert.Contains("ไม่พบรายงานตามระยะเวลาที่กำหนด", Ui.Messages.Single());
             }
+
+            // Under a Thai culture, whose calendar is the Buddhist one, the list is the same.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                using (var f = new frmSearch())
+                {
+                    f.Show();
+                    Assert.Equal(2, Rows(f));
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
     }
 }
