@@ -62,7 +62,7 @@ namespace StaticWeightSystem
             string sline;
             // The template path is relative, so it resolves against the process working directory.
             // A missing file throws before anything is printed.
-            StreamReader sr = new StreamReader("Slip1\\slip.pos");
+            using StreamReader sr = new StreamReader("Slip1\\slip.pos");
             while ((sline = sr.ReadLine()) != null)
             {
                 //ตัวอักขระ C รันด้วย String ปกติจะใช้ \n ในการ ขึ้นบรรทัด

@@ -3,6 +3,7 @@ namespace StaticWeightSystem {
     using System.Collections.Generic;
     using System.Data;
     using System.Drawing;
+    using System.Globalization;
     using System.Windows.Forms;
     using WeightSDK;
     using StaticWeightSystem;
@@ -49,14 +50,14 @@ namespace StaticWeightSystem {
                 this.Text = string.Format("{0} {1} รุ่น [{2}]", Func.AppDescription, Func.AppName, Func.AppModel);
                 this.toolStripStatusLabel2.Text = string.Format("ผู้ใช้งานปัจจุบัน [{0}]", Program.login.username);
                 this.toolStripStatusLabel1.Text = string.Format("server ={0};database={1}", Func.db.Server, Func.db.Database);
-                this.cbo_tool_port.DropDownItems.Add("ปิดการใช้งานเครื่องชั่ง", Resources._lock, this.item_onClick);
+                this.cbo_tool_port.DropDownItems.Add(((object)Func.PreferentGet("BOOTWEIGHT")).ToString() == "TRUE" ? "ปิดการใช้งานเครื่องชั่ง" : "เปิดการใช้งานเครื่องชั่ง", Resources._lock, this.item_onClick);
                 this.cbo_tool_port.DropDownItems.Add("-", null, null);
                 this.cbo_tool_port.DropDownItems.Add("ตั้งค่าพอร์ตสือสาร", Resources.config, this.portSetting_onClick);
                 this.cbo_tool_port.DropDownItems.Add("-", null, null);
                 this.cbo_tool_port.DropDownItems.Add("ตั้งค่าฐานข้อมูล", Resources.database, this.ServerSetting_onClick);
                 // The scale display starts at load only when the BOOTWEIGHT preference is exactly
-                // "TRUE"; any other case or value leaves it off. The status menu item is created
-                // with the "turn off" text, so the two match only when this setting is on.
+                // "TRUE"; any other case or value leaves it off. The status menu item above is
+                // created with the text that matches: "turn off" when it starts, else "turn on".
                 if (((object)Func.PreferentGet("BOOTWEIGHT")).ToString() == "TRUE") frmDispalyWeight.Run(this, "กก");
                 this.timer1.Start();
             }
@@ -262,7 +263,7 @@ namespace StaticWeightSystem {
                 // Both bounds use argument 0, so the range is the whole of today from 00:00:00 to
                 // 23:59:59; a row stamped within the last second of the day, after 23:59:59, falls
                 // outside it.
-                var dt = (DataTable)Func.db.GetDataTable(string.Format("select * from tbl_transaction where inv_state <> 'DL' and inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{0:yyyy-MM-ddT23:59:59}'", Func.GetDateTimeNow()));
+                var dt = (DataTable)Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{0:yyyy-MM-ddT23:59:59}'", Func.GetDateTimeNow()));
                 if (dt.Rows.Count > 0) {
 
                     List<SearchField> filter = new List<SearchField>();
@@ -316,9 +317,8 @@ namespace StaticWeightSystem {
                         break;
                 }
                 var m = sender as ToolStripMenuItem;
-                // Unlike the daily, monthly and yearly reports, this query has no inv_state
-                // filter, so rows with state 'DL' are included in the weekly report.
-                var dt = (DataTable)Func.db.GetDataTable(string.Format("select * from tbl_transaction where ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc,Func.GetDateTimeNow()));
+                // As in the daily, monthly and yearly reports, rows with state 'DL' are left out.
+                var dt = (DataTable)Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc,Func.GetDateTimeNow()));
                 if (dt.Rows.Count > 0) {
 
                     List<SearchField> filter = new List<SearchField>();
@@ -344,7 +344,7 @@ namespace StaticWeightSystem {
                 // today, so a report printed on 15 March covers 1 to 15 March and not the full
                 // month.
                 var dtc = new DateTime(Func.GetDateTimeNow().Year, Func.GetDateTimeNow().Month, 1);
-                var dt = (DataTable)Func.db.GetDataTable(string.Format("select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc, Func.GetDateTimeNow()));
+                var dt = (DataTable)Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc, Func.GetDateTimeNow()));
                 if (dt.Rows.Count > 0) {
 
                     List<SearchField> filter = new List<SearchField>();
@@ -369,7 +369,7 @@ namespace StaticWeightSystem {
                 // The range runs from 1 January of the current year to the end of today, for
                 // example 1 January to 20 June when printed on 20 June.
                 var dtc = new DateTime(Func.GetDateTimeNow().Year, 1, 1);
-                var dt = (DataTable)Func.db.GetDataTable(string.Format("select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc, Func.GetDateTimeNow()));
+                var dt = (DataTable)Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc, Func.GetDateTimeNow()));
                 if (dt.Rows.Count > 0) {
 
                     List<SearchField> filter = new List<SearchField>();
@@ -503,7 +503,7 @@ namespace StaticWeightSystem {
 
         /// <summary>
         /// The margin dialog returns its result in Tag, which is kept in setting before the config
-        /// is saved; errors from the dialog or the save are swallowed without a message.
+        /// is saved; errors from the dialog or the save are shown.
         /// </summary>
         private void toolStripMenuItem11_Click(object sender, EventArgs e) {
             try {
@@ -517,7 +517,9 @@ namespace StaticWeightSystem {
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message, "แจ้งให้ทราบ", MessageBoxButtons.OK);
+            }
         }
 
         private void mnumanagerToolStripMenuItem_Click(object sender, EventArgs e) {

@@ -55,6 +55,7 @@ namespace StaticWeightSystem.Tests
             var now = DateTime.Now;
             Weighed("W-NOW", now);
             Weighed("W-OLD", now.AddYears(-1));
+            Weighed("W-DEL", now, "DL");
             using (var main = new frmMain())
             {
                 string daily = Report(main, "mnudaylyreportToolStripMenuItem_Click", "รายงานการชั่งประจำวัน");
@@ -70,6 +71,7 @@ namespace StaticWeightSystem.Tests
                     Assert.Contains("detail1: FM001-04-21", r);
                     Assert.Contains("W-NOW | ", r);
                     Assert.DoesNotContain("W-OLD", r);
+                    Assert.DoesNotContain("W-DEL", r);
                 }
                 Assert.True(main.MdiChildren.OfType<frmPrint>().Count() == 4);
             }
