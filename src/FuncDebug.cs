@@ -70,7 +70,7 @@ namespace StaticWeightSystem
                 // Lines starting with ';' are template comments and are never printed.
                 if (!sline.StartsWith(";"))
                 {
-                    printdot1.PrinterName = ((Class.Config_inf)Program.cnf).PrinterName;
+                    printdot1.PrinterName = Program.cnf.PrinterName;
                     // The printer is opened and closed once per template line. When Open returns
                     // false, that line is skipped silently.
                     if (printdot1.Open("NewLine"))

@@ -120,7 +120,7 @@ namespace StaticWeightSystem
 
         private void load_username()
         {
-            DataTable dt = (DataTable)Func.db.GetDataTable("select userid,username from tbl_username");
+            DataTable dt = Func.db.GetDataTable("select userid,username from tbl_username");
             this.cbo_userid.DataSource = dt;
             this.cbo_userid.DisplayMember = "userid";
             this.cbo_userid.ValueMember = "userid";

@@ -122,7 +122,7 @@ namespace StaticWeightSystem
                 cTransaction trn = new cTransaction();
                 // Single quotes in the slip number are doubled so the value stays inside the SQL
                 // string literal.
-                DataTable tbl = Func.db.GetDataTable(string.Format("select {0} from tbl_transaction where ws_internal_id ='{1}'", ((infClass)trn).Columns(), txt_ws_internal_id.Text.Replace("'", "''")));
+                DataTable tbl = Func.db.GetDataTable(string.Format("select {0} from tbl_transaction where ws_internal_id ='{1}'", trn.Columns(), txt_ws_internal_id.Text.Replace("'", "''")));
 
                 List<cTransaction> trncollect = tbl.ConvertToList<cTransaction>();
                 foreach (cTransaction trn2 in trncollect)
@@ -377,7 +377,7 @@ namespace StaticWeightSystem
                 if (val > 0)
                 {
                     Func.copy_transactionlog(inf.Columns(), trn.ws_internal_id);
-                    Program.ActivityLog.log(libLogs.emLogId.editlbl, libLogs.emLogType.edit, ((infClass)trn).DataValues());
+                    Program.ActivityLog.log(libLogs.emLogId.editlbl, libLogs.emLogType.edit, inf.DataValues());
 
                     MessageBox.Show("แก้ไขข้อมูลเสร็จสิ้นร้อยเปอร์เซ็นต์", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.None);
                 }

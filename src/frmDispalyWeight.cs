@@ -242,7 +242,7 @@ namespace StaticWeightSystem
                             // if it still holds '\r'. The second-to-last piece is taken because
                             // the text after the last '\r' is empty or a partial reading. Example:
                             // "a\rb\r" splits into "a","b","", so "b" is used.
-                            string[] searr = sSoure.Split(new Char[] { Convert.ToChar('\r') });
+                            string[] searr = sSoure.Split(new Char[] { '\r' });
                             if (searr.Length > 1)
                             {
                                 // The text is lowercased so the CrLf and Cr cases only need to

@@ -209,7 +209,7 @@ namespace StaticWeightSystem
 
         void load_goods()
         {
-            var tbl = (DataTable)Func.db.GetDataTable("select goods_id,goods_name,goods_price,goods_weight from tbl_goods order by goods_id");
+            var tbl = Func.db.GetDataTable("select goods_id,goods_name,goods_price,goods_weight from tbl_goods order by goods_id");
             // A placeholder row is inserted at index 0 so the combo can show "please select" after
             // clear(). Its price and weight of 0 load zeros into the text boxes if it is chosen.
             var row = tbl.NewRow();
@@ -234,7 +234,7 @@ namespace StaticWeightSystem
         {
             // This loader inserts the same kind of index-0 placeholder row. The driver id and name
             // combos share one table so they stay in step.
-            var tbl = (DataTable)Func.db.GetDataTable("select driver_id,driver_name from tbl_driver order by driver_id");
+            var tbl = Func.db.GetDataTable("select driver_id,driver_name from tbl_driver order by driver_id");
             var row = tbl.NewRow();
             row["driver_id"] = "-- กรุณาเลือก --";
             row["driver_name"] = "-- กรุณาเลือกรายการ --";
@@ -253,7 +253,7 @@ namespace StaticWeightSystem
         {
             // This loader inserts the same kind of index-0 placeholder row. The customer id and
             // name combos share one table so they stay in step.
-            var tbl = (DataTable)Func.db.GetDataTable("select cust_id,cust_name from tbl_customer order by cust_id");
+            var tbl = Func.db.GetDataTable("select cust_id,cust_name from tbl_customer order by cust_id");
             var row = tbl.NewRow();
             row["cust_id"] = "-- กรุณาเลือก --";
             row["cust_name"] = "-- กรุณาเลือกรายการ --";
@@ -371,7 +371,7 @@ namespace StaticWeightSystem
                 infClass obj = new cTransaction();
                 // Single quotes are doubled because the ID is placed directly inside the SQL
                 // string literal.
-                var tbl = (DataTable)Func.db.GetDataTable(string.Format("select {0} from tbl_transaction where ws_internal_id ='{1}'", obj.Columns(), txt_ws_internal_id.Text.Replace("'", "''")));
+                var tbl = Func.db.GetDataTable(string.Format("select {0} from tbl_transaction where ws_internal_id ='{1}'", obj.Columns(), txt_ws_internal_id.Text.Replace("'", "''")));
                 var ds = CommonMethod.ConvertToList<cTransaction>(tbl);
 
                 foreach (var item in ds)

@@ -50,7 +50,7 @@ namespace StaticWeightSystem {
                 this.Text = string.Format("{0} {1} รุ่น [{2}]", Func.AppDescription, Func.AppName, Func.AppModel);
                 this.toolStripStatusLabel2.Text = string.Format("ผู้ใช้งานปัจจุบัน [{0}]", Program.login.username);
                 this.toolStripStatusLabel1.Text = string.Format("server ={0};database={1}", Func.db.Server, Func.db.Database);
-                this.cbo_tool_port.DropDownItems.Add(((object)Func.PreferentGet("BOOTWEIGHT")).ToString() == "TRUE" ? "ปิดการใช้งานเครื่องชั่ง" : "เปิดการใช้งานเครื่องชั่ง", Resources._lock, this.item_onClick);
+                this.cbo_tool_port.DropDownItems.Add(Func.PreferentGet("BOOTWEIGHT").ToString() == "TRUE" ? "ปิดการใช้งานเครื่องชั่ง" : "เปิดการใช้งานเครื่องชั่ง", Resources._lock, this.item_onClick);
                 this.cbo_tool_port.DropDownItems.Add("-", null, null);
                 this.cbo_tool_port.DropDownItems.Add("ตั้งค่าพอร์ตสือสาร", Resources.config, this.portSetting_onClick);
                 this.cbo_tool_port.DropDownItems.Add("-", null, null);
@@ -58,7 +58,7 @@ namespace StaticWeightSystem {
                 // The scale display starts at load only when the BOOTWEIGHT preference is exactly
                 // "TRUE"; any other case or value leaves it off. The status menu item above is
                 // created with the text that matches: "turn off" when it starts, else "turn on".
-                if (((object)Func.PreferentGet("BOOTWEIGHT")).ToString() == "TRUE") frmDispalyWeight.Run(this, "กก");
+                if (Func.PreferentGet("BOOTWEIGHT").ToString() == "TRUE") frmDispalyWeight.Run(this, "กก");
                 this.timer1.Start();
             }
             catch (Exception ex) {
@@ -89,7 +89,7 @@ namespace StaticWeightSystem {
                     using (var env= new frmSettiing()) {
                         env.Icon = this.Icon;
                         if (env.ShowDialog() == DialogResult.OK) {
-                            (Program.cnf as Config_inf).SaveConfig();
+                            Program.cnf.SaveConfig();
                         }
                     }
                 }
@@ -213,11 +213,11 @@ namespace StaticWeightSystem {
         private void mnuprintersetupToolStripMenuItem_Click(object sender, EventArgs e) {
             using (PrintDialog frm = new PrintDialog()) {
                 // Mono without CUPS throws on a printer it does not list, after taking the name.
-                try { frm.PrinterSettings.PrinterName = (Program.cnf as Config_inf).PrinterName; } catch (NullReferenceException) { }
+                try { frm.PrinterSettings.PrinterName = Program.cnf.PrinterName; } catch (NullReferenceException) { }
                 if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                     var pt = frm.PrinterSettings;
-                    (Program.cnf as Config_inf).PrinterName = pt.PrinterName;
-                    (Program.cnf as Config_inf).SaveConfig();
+                    Program.cnf.PrinterName = pt.PrinterName;
+                    Program.cnf.SaveConfig();
                 }
             }
         }
@@ -263,7 +263,7 @@ namespace StaticWeightSystem {
                 // Both bounds use argument 0, so the range is the whole of today from 00:00:00 to
                 // 23:59:59; a row stamped within the last second of the day, after 23:59:59, falls
                 // outside it.
-                var dt = (DataTable)Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{0:yyyy-MM-ddT23:59:59}'", Func.GetDateTimeNow()));
+                var dt = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{0:yyyy-MM-ddT23:59:59}'", Func.GetDateTimeNow()));
                 if (dt.Rows.Count > 0) {
 
                     List<SearchField> filter = new List<SearchField>();
@@ -318,7 +318,7 @@ namespace StaticWeightSystem {
                 }
                 var m = sender as ToolStripMenuItem;
                 // As in the daily, monthly and yearly reports, rows with state 'DL' are left out.
-                var dt = (DataTable)Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc,Func.GetDateTimeNow()));
+                var dt = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc,Func.GetDateTimeNow()));
                 if (dt.Rows.Count > 0) {
 
                     List<SearchField> filter = new List<SearchField>();
@@ -344,7 +344,7 @@ namespace StaticWeightSystem {
                 // today, so a report printed on 15 March covers 1 to 15 March and not the full
                 // month.
                 var dtc = new DateTime(Func.GetDateTimeNow().Year, Func.GetDateTimeNow().Month, 1);
-                var dt = (DataTable)Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc, Func.GetDateTimeNow()));
+                var dt = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc, Func.GetDateTimeNow()));
                 if (dt.Rows.Count > 0) {
 
                     List<SearchField> filter = new List<SearchField>();
@@ -369,7 +369,7 @@ namespace StaticWeightSystem {
                 // The range runs from 1 January of the current year to the end of today, for
                 // example 1 January to 20 June when printed on 20 June.
                 var dtc = new DateTime(Func.GetDateTimeNow().Year, 1, 1);
-                var dt = (DataTable)Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc, Func.GetDateTimeNow()));
+                var dt = Func.db.GetDataTable(string.Format(CultureInfo.InvariantCulture, "select * from tbl_transaction where inv_state <> 'DL' and ws_date_out between '{0:yyyy-MM-ddT00:00:00}' and '{1:yyyy-MM-ddT23:59:59}'", dtc, Func.GetDateTimeNow()));
                 if (dt.Rows.Count > 0) {
 
                     List<SearchField> filter = new List<SearchField>();
@@ -456,7 +456,7 @@ namespace StaticWeightSystem {
         private void mnugoodsreportToolStripMenuItem_Click(object sender, EventArgs e) {
             try {
                 var m = sender as ToolStripMenuItem;
-                var dt = (DataTable)Func.db.GetDataTable("select goods_id,goods_name,goods_price,goods_weight,goods_unit,attribute1,attribute2 from tbl_goods");
+                var dt = Func.db.GetDataTable("select goods_id,goods_name,goods_price,goods_weight,goods_unit,attribute1,attribute2 from tbl_goods");
                 frmPrint.Print(this, "rpt_goods", true, string.Format("{0}",m.Text), dt, null, null, null, null);
             }
             catch (Exception ex) {
@@ -467,7 +467,7 @@ namespace StaticWeightSystem {
         private void mnucustomerreportToolStripMenuItem_Click(object sender, EventArgs e) {
             try {
                 var m = sender as ToolStripMenuItem;
-                var dt = (DataTable)Func.db.GetDataTable("select cust_id,cust_name,cust_address,cust_phone,cust_fax,attribute1 from tbl_customer");
+                var dt = Func.db.GetDataTable("select cust_id,cust_name,cust_address,cust_phone,cust_fax,attribute1 from tbl_customer");
 
                 frmPrint.Print(this, "rpt_customer", true, string.Format("{0}",m.Text), dt, null, null, null, null);
             }
@@ -513,7 +513,7 @@ namespace StaticWeightSystem {
                     if (frm.ShowDialog() == DialogResult.OK) 
                     {                        
                         this.setting = frm.Tag;
-                        (Program.cnf as Config_inf).SaveConfig();
+                        Program.cnf.SaveConfig();
                     }
                 }
             }
@@ -535,7 +535,7 @@ namespace StaticWeightSystem {
                 var m = sender as ToolStripMenuItem;
                 //show the report 
 
-                var dt = (DataTable)Func.db.GetDataTable("select driver_id,driver_name,driver_address,driver_phone,driver_fax,attribute1 from tbl_driver");
+                var dt = Func.db.GetDataTable("select driver_id,driver_name,driver_address,driver_phone,driver_fax,attribute1 from tbl_driver");
 
                 frmPrint.Print(this, "rpt_driver", true, string.Format("{0}", m.Text), dt, null, null, null, null);
             }

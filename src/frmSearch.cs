@@ -177,7 +177,7 @@ namespace StaticWeightSystem
 
         private void txt_fillter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar == (Char)('\r') || e.KeyChar == (Char)('\n')))
+            if (e.KeyChar == '\r' || e.KeyChar == '\n')
             {
                 // The filter runs only on rows already loaded and makes no database call. It uses
                 // DataView expression syntax, which also escapes a quote by doubling it. It is

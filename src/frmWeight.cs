@@ -46,7 +46,7 @@ namespace StaticWeightSystem
 
         void load_goods()
         {
-            var tbl = (DataTable)Func.db.GetDataTable("select goods_id,goods_name,goods_price,goods_weight from tbl_goods order by goods_id");
+            var tbl = Func.db.GetDataTable("select goods_id,goods_name,goods_price,goods_weight from tbl_goods order by goods_id");
             // Index 0 is the "please select" row; it is never stored.
             var row = tbl.NewRow();
             row["goods_id"] = "-- กรุณาเลือก --";
@@ -64,7 +64,7 @@ namespace StaticWeightSystem
 
         void load_driver()
         {
-            var tbl = (DataTable)Func.db.GetDataTable("select driver_id,driver_name from tbl_driver order by driver_id");
+            var tbl = Func.db.GetDataTable("select driver_id,driver_name from tbl_driver order by driver_id");
             var row = tbl.NewRow();
             row["driver_id"] = "-- กรุณาเลือก --";
             row["driver_name"] = "-- กรุณาเลือกรายการ --";
@@ -79,7 +79,7 @@ namespace StaticWeightSystem
 
         void load_customer()
         {
-            var tbl = (DataTable)Func.db.GetDataTable("select cust_id,cust_name from tbl_customer order by cust_id");
+            var tbl = Func.db.GetDataTable("select cust_id,cust_name from tbl_customer order by cust_id");
             var row = tbl.NewRow();
             row["cust_id"] = "-- กรุณาเลือก --";
             row["cust_name"] = "-- กรุณาเลือกรายการ --";
@@ -197,7 +197,7 @@ namespace StaticWeightSystem
                 FuncDebug.posxslip(trn);
                 return;
             }
-            var cmd = new SqlCommand(string.Format("select {0} from tbl_transaction where ws_internal_id=@p0", ((infClass)trn).Columns()));
+            var cmd = new SqlCommand(string.Format("select {0} from tbl_transaction where ws_internal_id=@p0", trn.Columns()));
             cmd.Parameters.AddWithValue("@p0", trn.ws_internal_id);
             var tbl = Func.db.GetDataTable(cmd);
             var ds = tbl.ConvertToList<cTransaction>();

@@ -59,14 +59,14 @@ namespace StaticWeightSystem.Report
         {
             // A new rpt_customer is built on every call, sited like this component.
             rpt_customer rptCustomer = new rpt_customer();
-            ((Component)rptCustomer).Site = Site;
-            return (ReportDocument)rptCustomer;
+            rptCustomer.Site = Site;
+            return rptCustomer;
         }
 
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // No custom cache key; null lets the default keying apply.
-            string str = (string)null;
+            string str = null;
             return str;
         }
     }

@@ -49,14 +49,14 @@ namespace StaticWeightSystem.Report
         {
             // Each call returns a new rpt_driver that shares this component's Site.
             rpt_driver rptDriver = new rpt_driver();
-            ((Component)rptDriver).Site = Site;
-            return (ReportDocument)rptDriver;
+            rptDriver.Site = Site;
+            return rptDriver;
         }
 
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // Null means no custom cache key, so the default keying is used.
-            string str = (string)null;
+            string str = null;
             return str;
         }
     }

@@ -59,14 +59,14 @@ namespace StaticWeightSystem.Report
         {
             // Each call builds a new rpt_pricing and passes on this component's Site.
             rpt_pricing rptPricing = new rpt_pricing();
-            ((Component)rptPricing).Site = Site;
-            return (ReportDocument)rptPricing;
+            rptPricing.Site = Site;
+            return rptPricing;
         }
 
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // Returning null leaves cache keying to the Crystal Reports default.
-            string str = (string)null;
+            string str = null;
             return str;
         }
     }

@@ -60,14 +60,14 @@ namespace StaticWeightSystem.Slip1
             // A new slip is created for every call and is given this component's Site so that it
             // works in designer hosting.
             slip slip = new slip();
-            ((Component)slip).Site = Site;
-            return (ReportDocument)slip;
+            slip.Site = Site;
+            return slip;
         }
 
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // A null key leaves the choice of cache key to the Crystal Reports default.
-            string str = (string)null;
+            string str = null;
             return str;
         }
     }
