@@ -56,9 +56,6 @@ namespace StaticWeightSystem
         /// <param name="tran"></param>
         public static void posxslip(Class.cTransaction tran)
         {
-            // Index counts every line read from the template, including comment lines, but nothing
-            // in this method reads it.
-            int Index = 0;
             string sline;
             // The template path is relative, so it resolves against the process working directory.
             // A missing file throws before anything is printed.
@@ -88,9 +85,7 @@ namespace StaticWeightSystem
                         printdot1.Close();
                     }
                 }
-                Index++;
             }
-            sr.Close();
         }
     }
 }

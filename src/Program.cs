@@ -5,7 +5,6 @@ using StaticWeightSystem.Class;
 using libLogs;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
-using System.Globalization;
 
 namespace StaticWeightSystem
 {
@@ -30,30 +29,26 @@ namespace StaticWeightSystem
             try
             {
                 //..open myself check
-                int lockmin = 2500;
-                // siteID is read here but not used in the lines that follow.
-                string siteID = CultureInfo.CurrentCulture.Name;
-
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 // Single-instance check: another process with the same product name counts as a
                 // running copy. Under Mono another copy is named after the runtime (mono-sgen),
                 // so its command line is read for the program's file name.
-                Process[] aaa = Process.GetProcessesByName(Application.ProductName).Concat(Process.GetProcessesByName("mono-sgen").Where(p => System.IO.File.Exists("/proc/" + p.Id + "/cmdline") && System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Application.ProductName + ".exe"))).ToArray();
-                Process kk = null;
-                foreach (Process k in aaa)
+                Process[] running = Process.GetProcessesByName(Application.ProductName).Concat(Process.GetProcessesByName("mono-sgen").Where(p => System.IO.File.Exists("/proc/" + p.Id + "/cmdline") && System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Application.ProductName + ".exe"))).ToArray();
+                Process other = null;
+                foreach (Process process in running)
                 {
-                    if (k.Id != Process.GetCurrentProcess().Id)
+                    if (process.Id != Process.GetCurrentProcess().Id)
                     {
-                        kk = k;
+                        other = process;
                     }
                 }
-                if (kk != null)
+                if (other != null)
                 {
                     // When a copy is already running, the user is warned and this process kills
                     // itself. Return is reached only if Kill does not end the process first.
                     MessageBox.Show("ตรวจพบโปรแกรมเครื่องชั่งรถบรรทุกถูกเปิดใช้งานอยู่แล้ว", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    IntPtr ptr = kk.Handle;
+                    IntPtr ptr = other.Handle;
                     UInt32 id = 0;
                     // user32.dll is not there under Mono; the id it gives is not used.
                     if (Environment.OSVersion.Platform == PlatformID.Win32NT) GetWindowThreadProcessId(ptr, out id);
@@ -62,8 +57,8 @@ namespace StaticWeightSystem
                 }
 
                 cnf = new Config();
-                Config cc = (Config)cnf.ReadConfig();
-                Func.db = new MSSQL.mssql(cc.ConnectionString);
+                Config config = (Config)cnf.ReadConfig();
+                Func.db = new MSSQL.mssql(config.ConnectionString);
                 // If the stored connection fails, the server setup form runs modally. The config
                 // is then re-read, and the database object is rebuilt without being opened again.
                 try
@@ -73,11 +68,11 @@ namespace StaticWeightSystem
                 catch
                 {
                     Application.Run(new frmSettingServer());
-                    cc = (Config)cnf.ReadConfig();
-                    Func.db = new MSSQL.mssql(cc.ConnectionString);
+                    config = (Config)cnf.ReadConfig();
+                    Func.db = new MSSQL.mssql(config.ConnectionString);
                     // A connection string that contains "master" means the database does not exist
                     // yet, so the create form runs next.
-                    if (cc.ConnectionString.ToLower().IndexOf("master") != -1)
+                    if (config.ConnectionString.ToLower().IndexOf("master") != -1)
                     {
                         //call create
                         Application.Run(new frmCreate());
@@ -87,7 +82,7 @@ namespace StaticWeightSystem
 
                 // cnf is replaced by the config that was read last, so later log connections use
                 // any settings just saved.
-                cnf = cc;
+                cnf = config;
                 Application.Run(new frmSplash());
                 // An empty or missing tsp value in tbl_username turns off sign-in. The current
                 // Windows account is then logged in automatically with an Authentication built
@@ -120,7 +115,7 @@ namespace StaticWeightSystem
                     }
                 }
             }
-            catch (System.Data.SqlClient.SqlException sql)
+            catch (System.Data.SqlClient.SqlException)
             {
                 Application.Run(new frmSettingServer());
             }

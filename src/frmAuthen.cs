@@ -217,10 +217,9 @@ namespace StaticWeightSystem
                 default:
                     break;
             }
-            // Only the first format argument is used; the login username is passed but never
-            // placed in the query. A null scalar means no authen row exists for this userid, so a
-            // new row is inserted; otherwise the existing row is updated.
-            if (Func.db.GetScalar(string.Format("select userid from authen where userid='{0}'",cbodr.Row["userid"].ToString().Replace("'", "''"),Program.login.username)) == null)
+            // A null scalar means no authen row exists for this userid, so a new row is inserted;
+            // otherwise the existing row is updated.
+            if (Func.db.GetScalar(string.Format("select userid from authen where userid='{0}'",cbodr.Row["userid"].ToString().Replace("'", "''"))) == null)
             {
                 Func.db.ExecuteNonQuery(authen.Save()); 
             }

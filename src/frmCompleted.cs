@@ -125,7 +125,7 @@ namespace StaticWeightSystem
                 DataTable tbl = Func.db.GetDataTable(string.Format("select {0} from tbl_transaction where ws_internal_id ='{1}'", trn.Columns(), txt_ws_internal_id.Text.Replace("'", "''")));
 
                 List<cTransaction> trncollect = tbl.ConvertToList<cTransaction>();
-                foreach (cTransaction trn2 in trncollect)
+                foreach (cTransaction item in trncollect)
                 {
                     // Only an exact "TRUE" picks the "slip" layout; anything else prints "slip2".
                     // Both use the HRP_SLIP2 header preference.
@@ -134,8 +134,8 @@ namespace StaticWeightSystem
                         List<SearchField> headerfields = new List<SearchField>();
                         // The amount in words is built from the printed record's total, net weight
                         // times price, with its satang.
-                        headerfields.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText((trn2.weight_net * trn2.goods_price).ToString(CultureInfo.InvariantCulture), false)) });
-                        headerfields.Add(new SearchField { field = "detail2", description = string.Format("พิมพ์ครั้งที่ : {0}", trn2.inc_print) });
+                        headerfields.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText((item.weight_net * item.goods_price).ToString(CultureInfo.InvariantCulture), false)) });
+                        headerfields.Add(new SearchField { field = "detail2", description = string.Format("พิมพ์ครั้งที่ : {0}", item.inc_print) });
 
                         List<SearchField> footerfields = new List<SearchField>();
                         footerfields.Add(new SearchField { field = "footer1", description = string.Format("{0}", Func.PreferentGet("FT1_SLIP")) });
@@ -146,8 +146,8 @@ namespace StaticWeightSystem
                     else
                     {
                         List<SearchField> headerfields = new List<SearchField>();
-                        headerfields.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText((trn2.weight_net * trn2.goods_price).ToString(CultureInfo.InvariantCulture), false)) });
-                        headerfields.Add(new SearchField { field = "detail2", description = string.Format("พิมพ์ครั้งที่ : {0}", trn2.inc_print) });
+                        headerfields.Add(new SearchField { field = "detail1", description = string.Format("({0})", CommonMethod.ThaiBahtText((item.weight_net * item.goods_price).ToString(CultureInfo.InvariantCulture), false)) });
+                        headerfields.Add(new SearchField { field = "detail2", description = string.Format("พิมพ์ครั้งที่ : {0}", item.inc_print) });
 
                         List<SearchField> footerfields = new List<SearchField>();
                         footerfields.Add(new SearchField { field = "footer1", description = string.Format("{0}", Func.PreferentGet("FT1_SLIP")) });
@@ -283,8 +283,8 @@ namespace StaticWeightSystem
                 Point pt = this.btn_external_id.PointToScreen(Point.Empty);
                 if (pt.Y + frm.Height > Screen.PrimaryScreen.Bounds.Height)
                 {
-                    int x = (pt.Y + frm.Height) - Screen.PrimaryScreen.Bounds.Height;
-                    pt.Y -= x * 2;
+                    int overflow = (pt.Y + frm.Height) - Screen.PrimaryScreen.Bounds.Height;
+                    pt.Y -= overflow * 2;
                 }
                 else { pt.Y += this.btn_external_id.Height; }
 
@@ -309,11 +309,7 @@ namespace StaticWeightSystem
                 frm.Tag = cTransactionBindingSource.Current;
                 frm.Text = "ข้อมูลเพิ่มเติม";
                 frm.StartPosition = FormStartPosition.CenterScreen;
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    DataRowView row = (DataRowView)cTransactionBindingSource.Current;
-                    DataRowView row2 = (DataRowView)frm.Tag;
-                }
+                frm.ShowDialog();
             }
         }
 

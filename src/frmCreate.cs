@@ -107,17 +107,17 @@ namespace StaticWeightSystem
 				// The collation is set in a separate command after the create; if the create
 				// fails, this still runs and reports its own error against whatever database
 				// exists under that name.
-				using (SqlCommand sqlCommand2 = new SqlCommand(string.Format("alter database {0} collate Thai_CI_AS", QuoteName(Func.DatabaseName)), sqlConnection))
+				using (SqlCommand sqlCommand = new SqlCommand(string.Format("alter database {0} collate Thai_CI_AS", QuoteName(Func.DatabaseName)), sqlConnection))
 				{
 					try
 					{
-						sqlCommand2.ExecuteNonQuery();
+						sqlCommand.ExecuteNonQuery();
 						this.btn_create_db.Enabled = false;
 						MessageBox.Show("set collate database success.", "แจ้งให้ทราบ", MessageBoxButtons.OK);
 					}
-					catch (Exception ex2)
+					catch (Exception ex)
 					{
-						MessageBox.Show(ex2.Message, "อจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(ex.Message, "อจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 			}
@@ -172,25 +172,21 @@ namespace StaticWeightSystem
 				// reached never overwrites the stored connection string.
 				Program.cnf.ConnectionString = connectionString;
 				Program.cnf.SaveConfig();
-				using (List<infClass>.Enumerator enumerator = list.GetEnumerator())
+				foreach (infClass current in list)
 				{
-					while (enumerator.MoveNext())
+					// Each table is created on its own; a failure only shows a message and the
+					// loop carries on, so later tables are still attempted.
+					using (SqlCommand sqlCommand = new SqlCommand(current.Create(), sqlConnection))
 					{
-						infClass current = enumerator.Current;
-						// Each table is created on its own; a failure only shows a message and the
-						// loop carries on, so later tables are still attempted.
-						using (SqlCommand sqlCommand = new SqlCommand(current.Create(), sqlConnection))
+						try
 						{
-							try
-							{
-								sqlCommand.ExecuteNonQuery();
-								MessageBox.Show("create table success.", "แจ้งให้ทราบ", MessageBoxButtons.OK);
-							}
-							catch (Exception ex)
-							{
-								failed = true;
-								MessageBox.Show(ex.Message, "อจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-							}
+							sqlCommand.ExecuteNonQuery();
+							MessageBox.Show("create table success.", "แจ้งให้ทราบ", MessageBoxButtons.OK);
+						}
+						catch (Exception ex)
+						{
+							failed = true;
+							MessageBox.Show(ex.Message, "อจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 					}
 				}
@@ -219,22 +215,18 @@ namespace StaticWeightSystem
 			using (SqlConnection sqlConnection = new SqlConnection(Program.cnf.ConnectionString))
 			{
 				sqlConnection.Open();
-				using (List<infClass>.Enumerator enumerator = list.GetEnumerator())
+				foreach (infClass current in list)
 				{
-					while (enumerator.MoveNext())
+					using (SqlCommand sqlCommand = new SqlCommand(current.Drop(), sqlConnection))
 					{
-						infClass current = enumerator.Current;
-						using (SqlCommand sqlCommand = new SqlCommand(current.Drop(), sqlConnection))
+						try
 						{
-							try
-							{
-								sqlCommand.ExecuteNonQuery();
-								MessageBox.Show("drop table success.", "แจ้งให้ทราบ", MessageBoxButtons.OK);
-							}
-							catch (Exception ex)
-							{
-								MessageBox.Show(ex.Message, "อจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-							}
+							sqlCommand.ExecuteNonQuery();
+							MessageBox.Show("drop table success.", "แจ้งให้ทราบ", MessageBoxButtons.OK);
+						}
+						catch (Exception ex)
+						{
+							MessageBox.Show(ex.Message, "อจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 					}
 				}

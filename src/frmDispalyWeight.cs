@@ -29,7 +29,6 @@ namespace StaticWeightSystem
 
 
                 int w = Screen.PrimaryScreen.Bounds.Width;
-                int h = Screen.PrimaryScreen.Bounds.Height;
                 instance.Location = new Point(w - instance.Width - 5, 5);
             }
           // Callers get the label text as-is. They receive "0" only for the error text, or for the
@@ -96,7 +95,7 @@ namespace StaticWeightSystem
             if (Program.cnf.Devices[0].NewLine == _NewLine.Lr)
             {
                 //    {0x0A} : 0x0A;10 (LF) (\n)
-                newline = 10;
+                newline = (ushort)_NewLine.Lf;
             }
             serialPort1.NewLine = Convert.ToChar(newline).ToString();
             dTimeOut = Convert.ToDouble(Program.cnf.Devices[0].Timeout);
@@ -148,12 +147,12 @@ namespace StaticWeightSystem
                         if (Program.cnf.Devices[0].NewLine == _NewLine.LfCr)
                         {
                             sTmp = sTmp.Substring(sTmp.Length - 8,8);
-                            sTmp = sTmp + (sTmp = "\r\n");
+                            sTmp += "\r\n";
                         }
                         else if (Program.cnf.Devices[0].NewLine == _NewLine.Lr)
                         {
                             sTmp = sTmp.Substring(5, 6);
-                            sTmp = sTmp + (sTmp = "\r\n");
+                            sTmp += "\r\n";
                         }
                       object sWei=  wei.Value(sTmp);
                         
@@ -266,10 +265,7 @@ namespace StaticWeightSystem
                                         sTmp = sTmp.Replace(" ", string.Empty);
                                         sTmp = sTmp.Replace("k", string.Empty);
                                         sTmp = sTmp.Replace("g", string.Empty);
-                                        // The right side sets sTmp to "\r\n" only after the left
-                                        // operand has already been read, so the result is the old
-                                        // text followed by "\r\n".
-                                        sTmp = sTmp + (sTmp = "\r\n");
+                                        sTmp += "\r\n";
                                         break;
 
                                     case _NewLine.LfCr:
@@ -277,7 +273,7 @@ namespace StaticWeightSystem
                                         // least 8, or Substring throws and the general catch
                                         // swallows it.
                                         sTmp = sTmp.Substring(sTmp.Length - 8, 8);
-                                        sTmp = sTmp + (sTmp = "\r\n14121979");
+                                        sTmp += "\r\n14121979";
                                         break;
                                     case _NewLine.Lf:
                                         break;
@@ -288,14 +284,14 @@ namespace StaticWeightSystem
                                         sTmp = sTmp.Replace(" ", string.Empty);
                                         sTmp = sTmp.Replace("k", string.Empty);
                                         sTmp = sTmp.Replace("g", string.Empty);
-                                        sTmp = sTmp + (sTmp = "\r\n");
+                                        sTmp += "\r\n";
                                         break;
 
                                     case _NewLine.Lr:
                                         // Takes characters 5 to 10, so it needs lenFormat of at
                                         // least 11.
                                         sTmp = sTmp.Substring(5, 6);
-                                        sTmp = sTmp + (sTmp = "\r\n");
+                                        sTmp += "\r\n";
                                         break;
 
                                     default:
@@ -367,7 +363,7 @@ namespace StaticWeightSystem
                             }
                             else
                             {
-                                this.Invoke(new MethodInvoker(() => lbl_weight.Text = string.Format("{0}", "- Error -")));
+                                this.Invoke(new MethodInvoker(() => lbl_weight.Text = "- Error -"));
                                 serialPort1.DiscardInBuffer();
                             }
                         }
@@ -381,7 +377,7 @@ namespace StaticWeightSystem
                             {
                                 timer1.Stop();
 
-                                lbl_weight.Text = string.Format("{0}", "- Error -");
+                                lbl_weight.Text = "- Error -";
                                 MessageBox.Show("กรุณาตรวจสอบสัญาญจากเครื่องชั่ง", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }));
 
@@ -397,14 +393,14 @@ namespace StaticWeightSystem
                 {
                     timer1.Stop();
                     Program.ActivityLog.log(libLogs.emLogId.eUser, libLogs.emLogType.Error, ex.Message);
-                    lbl_weight.Text = string.Format("{0}", "- Error -");
+                    lbl_weight.Text = "- Error -";
                     MessageBox.Show("กรุณาตรวจสอบสัญาญจากเครื่องชั่ง", "แจ้งให้ทราบ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }));
             }
             catch (Exception)
             {
                 // A pass that fails shows the error instead of keeping the last weight.
-                this.Invoke(new MethodInvoker(() => lbl_weight.Text = string.Format("{0}", "- Error -")));
+                this.Invoke(new MethodInvoker(() => lbl_weight.Text = "- Error -"));
             }
         }
 

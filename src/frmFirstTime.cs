@@ -117,11 +117,7 @@ namespace StaticWeightSystem
                 f.Tag = cTransactionBindingSource.Current;
                 f.Text = "ข้อมูลเพิ่มเติม";
                 f.StartPosition = FormStartPosition.CenterScreen;
-                if (f.ShowDialog() == DialogResult.OK)
-                {
-                    var trn = (DataRowView)cTransactionBindingSource.Current;
-                    var att = (DataRowView)f.Tag;
-                }
+                f.ShowDialog();
 
             }
         }
@@ -179,8 +175,8 @@ namespace StaticWeightSystem
                 // 500.
                 if (local.Y + f.Height > Screen.PrimaryScreen.Bounds.Height)
                 {
-                    var scrollHeight = local.Y + f.Height - Screen.PrimaryScreen.Bounds.Height;
-                    local.Y -= scrollHeight * 2;
+                    var overflow = local.Y + f.Height - Screen.PrimaryScreen.Bounds.Height;
+                    local.Y -= overflow * 2;
                 }
                 else
                 {
@@ -498,10 +494,10 @@ namespace StaticWeightSystem
 
         private void txt_goods_price_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only Enter, carriage return 13 or line feed 10, commits the typed price. Other keys
+            // Only Enter, carriage return or line feed, commits the typed price. Other keys
             // leave the entry unchanged. Text that does not parse as a decimal is refused with a
             // message.
-            if (e.KeyChar == 13 || e.KeyChar == 10)
+            if (e.KeyChar == '\r' || e.KeyChar == '\n')
             {
                 var trn = GetTruck(cbo_truck_id.Text, txt_ws_internal_id.Text);
                 if (trn != null)
@@ -523,9 +519,9 @@ namespace StaticWeightSystem
 
         private void txt_goods_weight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only Enter, carriage return 13 or line feed 10, commits the typed unit weight, which
+            // Only Enter, carriage return or line feed, commits the typed unit weight, which
             // then drives the volume shown by show_data.
-            if (e.KeyChar == 13 || e.KeyChar == 10)
+            if (e.KeyChar == '\r' || e.KeyChar == '\n')
             {
                 var trn = GetTruck(cbo_truck_id.Text, txt_ws_internal_id.Text);
                 if (trn != null)

@@ -142,7 +142,7 @@ namespace StaticWeightSystem
 
                     // sf.field selects the report layout and sf.value is the preference key for
                     // its header text. The data passed is the table as it was last queried.
-                    frmPrint.Print(this.MdiParent, sf.field, true, string.Format("{0}", Func.PreferentGet(string.Format("{0}", sf.value))), cTransactionBindingSource.DataSource, null, detail, null, null);
+                    frmPrint.Print(this.MdiParent, sf.field, true, string.Format("{0}", Func.PreferentGet(sf.value)), cTransactionBindingSource.DataSource, null, detail, null, null);
                 }
                 else
                 {

@@ -66,8 +66,7 @@ namespace StaticWeightSystem.Report
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // No custom cache key; null lets the default keying apply.
-            string str = null;
-            return str;
+            return null;
         }
     }
 }

@@ -56,8 +56,7 @@ namespace StaticWeightSystem.Report
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // Null means no custom cache key, so the default keying is used.
-            string str = null;
-            return str;
+            return null;
         }
     }
 }

@@ -66,8 +66,7 @@ namespace StaticWeightSystem.Report
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // Returning null leaves cache keying to the Crystal Reports default.
-            string str = null;
-            return str;
+            return null;
         }
     }
 }

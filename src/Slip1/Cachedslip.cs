@@ -67,8 +67,7 @@ namespace StaticWeightSystem.Slip1
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
             // A null key leaves the choice of cache key to the Crystal Reports default.
-            string str = null;
-            return str;
+            return null;
         }
     }
 }
