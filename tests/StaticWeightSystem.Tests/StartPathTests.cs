@@ -50,7 +50,7 @@ namespace StaticWeightSystem.Tests
         }
 
         [Fact]
-        public void Job1_first_start_sets_the_server_and_creates_the_system()
+        public void First_start_sets_the_server_and_creates_the_system()
         {
             string dbname = Func.DatabaseName;
             Func.DatabaseName = "sws" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -125,7 +125,7 @@ namespace StaticWeightSystem.Tests
         }
 
         [Fact]
-        public void Job2_no_password_signs_in_the_machine_user_and_opens_the_main_window()
+        public void No_password_signs_in_the_machine_user_and_opens_the_main_window()
         {
             db.NewDatabase();
             Assert.Null(Func.db.GetScalar("select tsp from tbl_username"));
@@ -145,7 +145,7 @@ namespace StaticWeightSystem.Tests
         }
 
         [Fact]
-        public void Job3_sign_in_refuses_a_wrong_password_and_loads_the_rights()
+        public void Sign_in_refuses_a_wrong_password_and_loads_the_rights()
         {
             db.NewDatabase();
             AddUser("somchai", "1234");
@@ -196,7 +196,7 @@ namespace StaticWeightSystem.Tests
         }
 
         [Fact]
-        public void Job5_database_settings_ask_for_the_password_and_are_saved()
+        public void Database_settings_ask_for_the_password_and_are_saved()
         {
             string name = db.NewDatabase();
             try
@@ -238,7 +238,7 @@ namespace StaticWeightSystem.Tests
         }
 
         [Fact]
-        public void Job6_exit_asks_and_No_keeps_the_window()
+        public void Exit_asks_and_No_keeps_the_window()
         {
             db.NewDatabase();
             WithMain(main =>
@@ -266,7 +266,7 @@ namespace StaticWeightSystem.Tests
         }
 
         [Fact]
-        public void Job4_a_second_copy_warns_and_ends()
+        public void A_second_copy_warns_and_ends()
         {
             // Run as the user runs it; the warning's OK is the only button named OK (xdotool
             // matches no Thai title).

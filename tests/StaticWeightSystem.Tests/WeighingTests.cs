@@ -14,7 +14,7 @@ using Xunit;
 namespace StaticWeightSystem.Tests
 {
     /// <summary>
-    /// Issue 5: the scale display, the port settings and the weighing screen.
+    /// The scale display, the port settings and the weighing screen.
     /// </summary>
     [Collection("db")]
     public class WeighingTests
@@ -52,7 +52,7 @@ namespace StaticWeightSystem.Tests
         }
 
         /// <summary>
-        /// Job 1: the program, started as a user starts it (mono, with the LD_PRELOAD helper so
+        /// The program, started as a user starts it (mono, with the LD_PRELOAD helper so
         /// Mono's SerialPort can open the stand-in's ptys), shows the display at start (BOOTWEIGHT)
         /// and forwards each reading of COM1 to COM5 as seven digits; a changed weight follows.
         /// </summary>
@@ -129,7 +129,7 @@ namespace StaticWeightSystem.Tests
         }
 
         /// <summary>
-        /// Job 2: the port setting behind the settings password; a wrong password is refused, the
+        /// The port setting behind the settings password; a wrong password is refused, the
         /// right one opens frmSettiing, whose change is saved and read by the reopened display.
         /// </summary>
         [Fact]
@@ -197,7 +197,7 @@ namespace StaticWeightSystem.Tests
         }
 
         /// <summary>
-        /// Job 3: two trucks weighed in stand in the pending list; one weighed out moves to the
+        /// Two trucks weighed in stand in the pending list; one weighed out moves to the
         /// completed list with its net weight and a copy in tbl_transactionlog; the POS slips carry
         /// the truck, weights and date.
         /// </summary>
