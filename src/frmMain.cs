@@ -50,7 +50,8 @@ namespace StaticWeightSystem {
                 this.Text = string.Format("{0} {1} รุ่น [{2}]", Func.AppDescription, Func.AppName, Func.AppModel);
                 this.toolStripStatusLabel2.Text = string.Format("ผู้ใช้งานปัจจุบัน [{0}]", Program.login.username);
                 this.toolStripStatusLabel1.Text = string.Format("server ={0};database={1}", Func.db.Server, Func.db.Database);
-                this.cbo_tool_port.DropDownItems.Add(Func.PreferentGet("BOOTWEIGHT").ToString() == "TRUE" ? "ปิดการใช้งานเครื่องชั่ง" : "เปิดการใช้งานเครื่องชั่ง", Resources._lock, this.item_onClick);
+                bool bootWeight = Func.PreferentGet("BOOTWEIGHT").ToString() == "TRUE";
+                this.cbo_tool_port.DropDownItems.Add(bootWeight ? "ปิดการใช้งานเครื่องชั่ง" : "เปิดการใช้งานเครื่องชั่ง", Resources._lock, this.item_onClick);
                 this.cbo_tool_port.DropDownItems.Add("-", null, null);
                 this.cbo_tool_port.DropDownItems.Add("ตั้งค่าพอร์ตสือสาร", Resources.config, this.portSetting_onClick);
                 this.cbo_tool_port.DropDownItems.Add("-", null, null);
@@ -58,7 +59,7 @@ namespace StaticWeightSystem {
                 // The scale display starts at load only when the BOOTWEIGHT preference is exactly
                 // "TRUE"; any other case or value leaves it off. The status menu item above is
                 // created with the text that matches: "turn off" when it starts, else "turn on".
-                if (Func.PreferentGet("BOOTWEIGHT").ToString() == "TRUE") frmDispalyWeight.Run(this, "กก");
+                if (bootWeight) frmDispalyWeight.Run(this, "กก");
                 this.timer1.Start();
             }
             catch (Exception ex) {
